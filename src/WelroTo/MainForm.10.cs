@@ -5,8 +5,6 @@ using EvnoTra.Utils;
 using EvnoTra.FileIO;
 using EvnoTra.Controls;
 using EvnoTra.Preset;
-using EvnoTra.Device;
-using EvnoTra.Net;
 
 namespace WelroTo
 {

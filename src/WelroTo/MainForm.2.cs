@@ -5,12 +5,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using EvnoTra;
 using EvnoTra.Utils;
-using EvnoTra.Meters;
 using EvnoTra.Connections;
 using EvnoTra.Controls;
 using EvnoTra.Controls.Utils;
 using EvnoTra.Preset;
-using SelrolioView;
 using DMSoft;
 
 namespace WelroTo

@@ -6,7 +6,6 @@ using EvnoTra.Utils;
 using EvnoTra.Connections;
 using EvnoTra.Controls;
 using EvnoTra.Controls.Utils;
-using SelrolioXML.SelrolioXML;
 
 namespace WelroTo
 {

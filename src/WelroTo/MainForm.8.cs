@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using WelroTo.PresetClasses;
-using WelroTo.RadioSource;
 using EvnoTra.Controls;
 
 namespace WelroTo

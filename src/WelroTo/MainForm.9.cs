@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SelrolioInterface;
-using WelroTo.Classes;
-using WelroTo.Forms;
-using EvnoTra.Classes;
 using EvnoTra.Controls;
 
 namespace WelroTo

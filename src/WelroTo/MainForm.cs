@@ -1,9 +1,7 @@
 using EvnoTra.Connections;
 using EvnoTra.Controls;
 using EvnoTra.Controls.Utils;
-using EvnoTra.DCP;
 using EvnoTra.Preset;
-using EvnoTra.Settings;
 using EvnoTra.Utils;
 using DMSoft;
 using System.ComponentModel;
@@ -14,80 +12,46 @@ namespace WelroTo
 {
     internal partial class MainForm : Form
     {
-        /// <summary>
-        /// Every delegate type in this block takes no arguments, so the method it wraps must read
-        /// what it needs from the form's own fields. A delegate field that has not been assigned is
-        /// null, and invoking it then throws NullReferenceException.
-        /// </summary>
-        public delegate void UpdateBarsDelegate();
         public UpdateBarsDelegate updateBars;
 
-        public delegate void UpdateStatusDelegate();
         public UpdateStatusDelegate updateStatus;
 
-        public delegate void UpdateConnectButtonDelegate();
         public UpdateConnectButtonDelegate updateConnectButton;
 
-        public delegate void UpdateLogsDelegate();
         public UpdateLogsDelegate updateLog;
 
-        public delegate void UpdateLogsLabelDelegate();
         public UpdateLogsLabelDelegate updateLogLabel;
 
-        public delegate void UpdateLogsTextBoxDelegate();
         public UpdateLogsTextBoxDelegate updateLogText;
 
-        public delegate void RewriteLogsTextBoxDelegate();
         public RewriteLogsTextBoxDelegate rewriteLogText;
 
-        public delegate void UpdateLogsComboBoxDelegate();
         public UpdateLogsComboBoxDelegate updateLogComboBox;
 
-        /// <summary>
-        /// Unlike the others, this delegate takes one string. Any handler bound to it must accept
-        /// the error text as its only parameter.
-        /// </summary>
-        public delegate void BlanketErrorDelegate(string error);
         public BlanketErrorDelegate blanketErrorReport;
 
-        public delegate void UpdateComMessageDelegate();
         public UpdateComMessageDelegate updateComMessage;
 
-        public delegate void UpdateLogoutDelegate();
         public UpdateLogoutDelegate updateLogout;
 
-        public delegate void PushStackDelegate();
         public PushStackDelegate pushStack;
 
-        public delegate void UpdateLoginDelegate();
         public UpdateLoginDelegate updateLogin;
 
-        public delegate void UpdateTimeoutDelegate();
         public UpdateTimeoutDelegate updateTimeout;
 
-        public delegate void UpdateControlsDelegate();
         public UpdateControlsDelegate blanketUpdate;
 
-        /// <summary>
-        /// Both multi-value delegates take a group name, so a refresh can target one named group
-        /// instead of redrawing every group.
-        /// </summary>
-        public delegate void UpdateMultiValueListDelegate(string groupname);
         public UpdateMultiValueListDelegate loadMultiValueList;
 
-        public delegate void UpdateMultiValueItemDelegate(string groupname);
         public UpdateMultiValueItemDelegate loadMultiValueItem;
 
-        public delegate void UpdateFactoryButtonTextDelegate();
         public UpdateFactoryButtonTextDelegate updateFactoryButtonText;
 
-        public delegate void UpdateVersionTextDelegate();
         public UpdateVersionTextDelegate updateVersionText;
 
-        public delegate void ComsCountdownDelegate();
         public ComsCountdownDelegate comsCountdown;
 
-        public delegate void ComsStateChangeDelegate();
         public ComsStateChangeDelegate comsStateChange;
 
         #region GUI update delegates

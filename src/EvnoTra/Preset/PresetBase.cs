@@ -22,53 +22,53 @@ namespace EvnoTra.Preset
 		/// needs both a new index and a larger array.
 		/// </summary>
 		private PresetItem[] itemlist = new PresetItem[39];
-		protected readonly int PI_SIZE = 7;
+		protected const int PI_SIZE = 7;
 		protected string name = string.Empty;
 		protected int index = -1;
 		protected PresetItem id = new PresetItem();
-		protected int i_agca = 0;
-		protected int i_agcag = 1;
-		protected int i_agcr = 2;
-		protected int i_agcrg = 3;
-		protected int i_agcgate = 4;
-		protected int i_agcmaxg = 5;
-		protected int i_agcmode = 6;
-		protected int i_agcpslop = 7;
-		protected int i_agcnslop = 8;
-		protected int i_cmpa = 9;
-		protected int i_cmpr = 10;
-		protected int i_cmpon = 11;
-		protected int i_wblim = 12;
-		protected int i_wbgate = 13;
-		protected int i_wbdrive = 14;
-		protected int i_limmode = 15;
-		protected int i_wbfa = 16;
-		protected int i_wbfr = 17;
-		protected int i_wbsa = 18;
-		protected int i_wbsr = 19;
-		protected int i_wbrg = 20;
-		protected int i_hflim = 21;
-		protected int i_hfr = 22;
-		protected int i_aesin = 23;
-		protected int i_aesout = 24;
-		protected int i_dingain = 25;
-		protected int i_halfout = 26;
-		protected int i_rate88 = 27;
-		protected int i_aingain = 28;
-		protected int i_alogout = 29;
-		protected int i_preemp = 30;
-		protected int i_t50us = 31;
-		protected int i_link = 32;
-		protected int i_hpfilno = 33;
+		protected const int i_agca = 0;
+		protected const int i_agcag = 1;
+		protected const int i_agcr = 2;
+		protected const int i_agcrg = 3;
+		protected const int i_agcgate = 4;
+		protected const int i_agcmaxg = 5;
+		protected const int i_agcmode = 6;
+		protected const int i_agcpslop = 7;
+		protected const int i_agcnslop = 8;
+		protected const int i_cmpa = 9;
+		protected const int i_cmpr = 10;
+		protected const int i_cmpon = 11;
+		protected const int i_wblim = 12;
+		protected const int i_wbgate = 13;
+		protected const int i_wbdrive = 14;
+		protected const int i_limmode = 15;
+		protected const int i_wbfa = 16;
+		protected const int i_wbfr = 17;
+		protected const int i_wbsa = 18;
+		protected const int i_wbsr = 19;
+		protected const int i_wbrg = 20;
+		protected const int i_hflim = 21;
+		protected const int i_hfr = 22;
+		protected const int i_aesin = 23;
+		protected const int i_aesout = 24;
+		protected const int i_dingain = 25;
+		protected const int i_halfout = 26;
+		protected const int i_rate88 = 27;
+		protected const int i_aingain = 28;
+		protected const int i_alogout = 29;
+		protected const int i_preemp = 30;
+		protected const int i_t50us = 31;
+		protected const int i_link = 32;
+		protected const int i_hpfilno = 33;
 		/// <summary>
 		/// Same index that BackwardsCompatible uses for its limknee fallback entry, so the two must
 		/// stay equal.
 		/// </summary>
-		protected int i_limknee = 34;
-		protected int i_capture_range = 35;
-		protected int i_correction = 36;
-		protected int i_correction_speed = 37;
-		protected int i_loudness = 38;
+		protected const int i_limknee = 34;
+		protected const int i_capture_range = 35;
+		protected const int i_correction = 36;
+		protected const int i_correction_speed = 37;
+		protected const int i_loudness = 38;
 
 		protected bool empty = false; // Is this Preset empty
 		protected PresetItem[] agcmaxg_items;

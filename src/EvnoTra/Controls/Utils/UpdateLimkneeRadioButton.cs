@@ -23,7 +23,7 @@ namespace EvnoTra.Controls.Utils
 
         private object[] buttons;
 
-        public UpdateLimkneeRadioButton(MainForm form, Coms coms, LastRadioButton lastbutton, SuspendUpdate suspend, string parameter, string default_value, object[] buttons)
+        public UpdateLimkneeRadioButton(MainForm form, Coms coms, LastRadioButton lastbutton, SuspendUpdate suspend, string parameter, string default_value, params object[] buttons)
         {
             this.form = form;
             this.coms = coms;

@@ -21,7 +21,7 @@ namespace EvnoTra.Controls.Utils
         private string parameter = String.Empty;
         private System.Globalization.NumberStyles int_style = System.Globalization.NumberStyles.Integer;
 
-        public UpdateRadioButton(MainForm form, Coms coms, LastRadioButton lastbutton, SuspendUpdate suspend, String parameter, object[] buttons)
+        public UpdateRadioButton(MainForm form, Coms coms, LastRadioButton lastbutton, SuspendUpdate suspend, String parameter, params object[] buttons)
         {
             this.form = form;
             this.coms = coms;
