@@ -77,7 +77,7 @@ namespace WelroTo
                     // parse
                     // split on w/s and newlines
                     string[] words = read.Split(new char[] { ' ', '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
-                    Regex rcopm = new Regex(@"COM\d+", RegexOptions.None);
+                    Regex rcopm = new Regex(@"(COM|/dev/tty[A-Za-z]*)\d+", RegexOptions.None);
                     Regex rmode = new Regex(@"(Easy|Expert|NotSet)", RegexOptions.None);
                     Regex rspeed = new Regex(@"(VerySlow|Slow|Medium|Fast)", RegexOptions.None);
                     Regex rskin = new Regex(@"(True|False)", RegexOptions.None);

@@ -76,8 +76,8 @@ namespace EvnoTra.Controls
 
         public HSliderLabel()
         {
-            InitializeComponent();
             pfont = new PrivateFont();
+            InitializeComponent();
         }
 
         #endregion

@@ -32,9 +32,8 @@ namespace EvnoTra.Controls
 
         public MeterLabel()
         {
-            InitializeComponent();
-
             pfont = new PrivateFont();
+            InitializeComponent();
         }
 
         public override Font Font

@@ -33,9 +33,8 @@ namespace EvnoTra.Controls
 
         public PresetPanelText()
         {
-            InitializeComponent();
-
             pfont = new PrivateFont();
+            InitializeComponent();
         }
 
         #endregion

@@ -34,8 +34,8 @@ namespace EvnoTra.Controls
         /***** CONTSTRUCTOR *****/
         public VSliderLabel()
         {
-            InitializeComponent();
             pfont = new PrivateFont();
+            InitializeComponent();
         }
 
         /***** PROPERTIES *****/

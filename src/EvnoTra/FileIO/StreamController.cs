@@ -367,7 +367,7 @@ namespace EvnoTra.FileIO
 		{
 			try
 			{
-				int sepindex = path.LastIndexOf(Path.DirectorySeparatorChar);
+				int sepindex = path.LastIndexOfAny(new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar });
 				if (sepindex > 1)
 				{
 					string name = string.Empty;
