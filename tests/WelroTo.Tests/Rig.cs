@@ -1,16 +1,48 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using EvnoTra.Utils;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WelroTo.Tests
 {
+    /// <summary>
+    /// The device stand-in on a pseudo-terminal, linked as /dev/ttyUSB&lt;n&gt; so that the
+    /// program's port list shows it, as the start command does.
+    /// </summary>
+    sealed class Device : IDisposable
+    {
+        public readonly string Port;
+        readonly Process socat;
+        readonly FileStream hold;
+
+        public Device(string options)
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            int n = 80;
+            while (File.Exists("/dev/ttyUSB" + n))
+                n++;
+            Port = "/dev/ttyUSB" + n;
+            socat = Process.Start("socat", "PTY,link=" + Port + ",raw,echo=0 EXEC:\"mono " + root
+                + "/stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe " + options + "\"");
+            Rig.WaitFor(() => File.Exists(Port));
+            hold = new FileStream(Port, FileMode.Open, FileAccess.ReadWrite);
+        }
+
+        public void Dispose()
+        {
+            socat.Kill();
+            hold.Dispose();
+        }
+    }
+
     /// <summary>
     /// Starts the program as its user does: Program.Main runs on a UI thread of its own, so the
     /// main window is made, skinned and run exactly as Program makes it. Test code reaches the
@@ -20,6 +52,7 @@ namespace WelroTo.Tests
     sealed class Rig : IDisposable
     {
         public readonly MainForm Form;
+        public readonly Device Device;
         readonly Thread ui;
 
         // Application.StartupPath is the folder of the process's first argument, which for a
@@ -28,8 +61,18 @@ namespace WelroTo.Tests
         [DllImport("__Internal")]
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
-        public Rig()
+        /// <summary>
+        /// With device options, the stand-in is started first and picked in the port list, as
+        /// the user picks it on the Connections page.
+        /// </summary>
+        public Rig(string device = null, ModeType mode = ModeType.NotSet)
         {
+            if (device != null)
+                Device = new Device(device);
+            // Defaults.def is read at the first use of Defaults, and the mode it names decides
+            // whether connecting opens the Setup Wizard; each test starts from the mode it asks.
+            string port = Defaults.Instance.PortName;
+            Defaults.Instance.CurrentMode = mode;
             mono_runtime_set_main_args(1, new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelroTo.exe") });
             MethodInfo main = typeof(MainForm).Assembly.GetType("WelroTo.Program")
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
@@ -37,6 +80,8 @@ namespace WelroTo.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Form = (MainForm)WaitFor(() => Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible));
+            if (Device != null)
+                Ui(() => Get<ComboBox>("comportComboBox").SelectedItem = Device.Port);
         }
 
         public T Get<T>(string field)
@@ -54,6 +99,34 @@ namespace WelroTo.Tests
             Form.Invoke(a);
         }
 
+        public static T Field<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>
+        /// Presses Connect; on a first connect (mode NotSet) goes through the Setup Wizard: Next,
+        /// the mode, Finish, and the login with the device password. Returns when the program
+        /// shows it is connected.
+        /// </summary>
+        public void Connect(string wizardMode = "Expert", string password = "AAAA")
+        {
+            Click("connect_btn");
+            if (Defaults.Instance.IsModeNotSet)
+            {
+                Form w = Dialog<Form>(f => f.GetType().Name == "SetupWizard");
+                w.Invoke((Action)(() =>
+                {
+                    Field<Button>(w, "wizardNextButton").PerformClick();
+                    Field<RadioButton>(w, wizardMode == "Easy" ? "easyRadioButton" : "expertRadioButton").Checked = true;
+                    Field<Button>(w, "wizardNextButton").PerformClick();
+                    Field<TextBox>(w, "wizardLoginTextBox").Text = password;
+                    Field<Button>(w, "wizardLoginButton").PerformClick();
+                }));
+            }
+            WaitFor(() => Ui(() => Get<Button>("connect_btn").Text == "Disconnect" && Form.Cursor == Cursors.Default));
+        }
+
         public object Call(string method, params object[] args)
         {
             return Ui(() => typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args));
@@ -65,9 +138,9 @@ namespace WelroTo.Tests
         }
 
         /// <summary>Waits for a dialog of type T to open on top of the window.</summary>
-        public T Dialog<T>() where T : Form
+        public T Dialog<T>(Func<T, bool> which = null) where T : Form
         {
-            return (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+            return (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != Form && (which == null || which(f))));
         }
 
         public static object WaitFor(Func<object> found, int seconds = 30)
@@ -87,6 +160,8 @@ namespace WelroTo.Tests
         {
             Form.BeginInvoke((Action)Form.Close);
             ui.Join(30000);
+            if (Device != null)
+                Device.Dispose();
         }
     }
 }
