@@ -192,7 +192,7 @@ namespace EvnoTra.Utils
 					{
 						try
 						{
-							labeltext = auditLog.GetLabelAtIndex(index);
+							labeltext = auditLog.GetLabelAtIndex(auditLog.GetCount - 1 - index);
 							logtext = auditLog.GetLogAtIndex(index);
 						}
 						catch (Exception e)
