@@ -6,7 +6,7 @@
 //   socat PTY,link=/dev/ttyUSB77,raw,echo=0 EXEC:"mono DeviceStandIn.exe --idle-logout 600" &
 //   exec 3<>/dev/ttyUSB77     # hold the slave open while the controller closes and reopens it
 // (a --date with a space needs socat's nested quotes: 'EXEC:"mono ... --date \"2008-11-02 10:00:00\""')
-// and the controller runs with LD_PRELOAD=stubs/ptyshim/ptyshim.so so Mono can use the pty.
+// and the controller runs with LD_PRELOAD=stubs/ptyshim/bin/ptyshim.so so Mono can use the pty.
 // Nothing is kept on disk: the state lasts as long as the process.
 //
 // Options (all optional):

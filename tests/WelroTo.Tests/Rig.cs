@@ -137,10 +137,15 @@ namespace WelroTo.Tests
             Form.BeginInvoke((Action)(() => Get<Button>(button).PerformClick()));
         }
 
-        /// <summary>Waits for a dialog of type T to open on top of the window.</summary>
+        // Mono sets it once the form and its children are shown. Until then a call invoked from
+        // the test thread can run inside the showing (Mono pumps messages while it maps the
+        // window) and break the layout of its rich text boxes, which no user's click can do.
+        static readonly FieldInfo shown = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>Waits for a dialog of type T to open, fully shown, on top of the window.</summary>
         public T Dialog<T>(Func<T, bool> which = null) where T : Form
         {
-            return (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != Form && (which == null || which(f))));
+            return (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (bool)shown.GetValue(f) && f != Form && (which == null || which(f))));
         }
 
         public static object WaitFor(Func<object> found, int seconds = 30)
@@ -158,7 +163,8 @@ namespace WelroTo.Tests
 
         public void Dispose()
         {
-            Form.BeginInvoke((Action)Form.Close);
+            if (!Form.IsDisposed)
+                Form.BeginInvoke((Action)Form.Close);
             ui.Join(30000);
             if (Device != null)
                 Device.Dispose();
