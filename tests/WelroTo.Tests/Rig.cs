@@ -30,8 +30,8 @@ namespace WelroTo.Tests
             while (File.Exists("/dev/ttyUSB" + n))
                 n++;
             Port = "/dev/ttyUSB" + n;
-            socat = Process.Start("socat", "PTY,link=" + Port + ",raw,echo=0 EXEC:\"mono " + root
-                + "/stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe " + options + "\"");
+            socat = Process.Start("socat", "PTY,link=" + Port + ",raw,echo=0 EXEC:\"" + ("mono " + root
+                + "/stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe " + options).Trim() + "\"");
             Rig.WaitFor(() => File.Exists(Port));
             hold = new FileStream(Port, FileMode.Open, FileAccess.ReadWrite);
         }
@@ -40,6 +40,7 @@ namespace WelroTo.Tests
         {
             socat.Kill();
             hold.Dispose();
+            File.Delete(Port);
         }
     }
 
