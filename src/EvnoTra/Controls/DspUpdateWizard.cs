@@ -505,14 +505,13 @@ namespace EvnoTra.Controls
 
         #region Begin Update
         /// <summary>
-        /// The button is left disabled with the caption Close; Shutdown re-enables it when the run
+        /// The button reads Cancel while the run goes on; Shutdown sets it to Close when the run
         /// ends. The events are reset before the new thread starts so a signal left over from an
         /// earlier run cannot stop it at once.
         /// </summary>
         public void StartUpdate()
         {
-            updateNextButton.Text = "Close";
-            updateNextButton.Enabled = false;
+            updateNextButton.Text = "Cancel";
             updateCancelButton.Visible = false;
 
             progressGroupBox.Show();

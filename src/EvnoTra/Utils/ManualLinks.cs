@@ -44,9 +44,7 @@ namespace EvnoTra.Utils
                     foreach (FileInfo f in checkFiles)
                     {
                         ManualData data = new ManualData();
-                        // The full path is built by joining the folder path and the file name with
-                        // a backslash.
-                        data.FullName = path + "\\" + f.Name;
+                        data.FullName = f.FullName;
                         data.DisplayName = f.Name;
                         list.Add(data);
                     }

@@ -22,7 +22,11 @@ namespace EvnoTra.Utils
         {
             try
             {
-                Process.Start(process);
+                // Mono on Linux does not hand a document or URL on to the desktop's opener itself.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + process + "\"");
+                else
+                    Process.Start(process);
             }
             catch (Exception e)
             {
