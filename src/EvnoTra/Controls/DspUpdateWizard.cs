@@ -79,8 +79,8 @@ namespace EvnoTra.Controls
         }
 
         /// <summary>
-        /// Set while the cancel confirmation is open. DoUpload checks it before sending each line
-        /// and sleeps 100 ms when it is set.
+        /// Set while the cancel confirmation is open. DoUpload waits in 100 ms sleeps before
+        /// sending the next line while it is set.
         /// </summary>
         private bool Pause
         {
@@ -696,29 +696,27 @@ namespace EvnoTra.Controls
 
                     foreach (string line in lines)
                     {
+                        while (Pause && !stop_update_thread.WaitOne(0, true))
+                            Thread.Sleep(100);
+
                         if (stop_update_thread.WaitOne(0, true))
                             break;
 
-                        if (!Pause)
+                        if (uType.Equals(UploadType.Init))
                         {
-                            if (uType.Equals(UploadType.Init))
-                            {
-                                if (!_coms.UpdateUpload(line))
-                                    throw new ArgumentException("UpdateDsp.DoUpload: Write error");
-                            }
-                            else
-                            {
-                                if (!_coms.UpdateBrick(line))
-                                    throw new ArgumentException("UpdateDsp.DoUpload: Write error");
-                            }
-
-                            _progressbarCount++;
-
-                            if (_progressbarCount % _progressbarStep == 0)
-                                Invoke(_incrementProgressBar);
+                            if (!_coms.UpdateUpload(line))
+                                throw new ArgumentException("UpdateDsp.DoUpload: Write error");
                         }
                         else
-                            Thread.Sleep(100);
+                        {
+                            if (!_coms.UpdateBrick(line))
+                                throw new ArgumentException("UpdateDsp.DoUpload: Write error");
+                        }
+
+                        _progressbarCount++;
+
+                        if (_progressbarCount % _progressbarStep == 0)
+                            Invoke(_incrementProgressBar);
                     }
 
                     // On a stop request the thread reports itself stopped and skips the handshake
