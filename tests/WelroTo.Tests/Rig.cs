@@ -137,10 +137,37 @@ namespace WelroTo.Tests
             Form.BeginInvoke((Action)(() => Get<Button>(button).PerformClick()));
         }
 
+        /// <summary>Selects a page in the menu tree, as the user clicks its node.</summary>
+        public void Show(string page)
+        {
+            TreeView menu = Get<TreeView>("menuList");
+            Ui(() => menu.SelectedNode = menu.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == page));
+        }
+
+        /// <summary>Presses the visible button showing this text on a dialog, without waiting for what it opens.</summary>
+        public static void Press(Form dialog, string text)
+        {
+            dialog.BeginInvoke((Action)(() => dialog.Controls.OfType<Button>().First(b => b.Visible && b.Text == text).PerformClick()));
+        }
+
+        /// <summary>The text of a Lib/Help topic as the program's rich text boxes show it.</summary>
+        public static string Topic(string file)
+        {
+            using (RichTextBox box = new RichTextBox())
+            {
+                box.Rtf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lib/Help", file));
+                return box.Text;
+            }
+        }
+
         /// <summary>Waits for a dialog of type T to open on top of the window.</summary>
         public T Dialog<T>(Func<T, bool> which = null) where T : Form
         {
-            return (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != Form && (which == null || which(f))));
+            T dialog = (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != Form && (which == null || which(f))));
+            // Visible turns true before the window is mapped and laid out; acting on it before
+            // that (no user can) makes Mono's text boxes fail to lay out their text.
+            Thread.Sleep(500);
+            return dialog;
         }
 
         public static object WaitFor(Func<object> found, int seconds = 30)
