@@ -70,9 +70,10 @@ namespace WelroTo.Tests
         {
             if (device != null)
                 Device = new Device(device);
-            // Defaults.def is read at the first use of Defaults, and the mode it names decides
-            // whether connecting opens the Setup Wizard; each test starts from the mode it asks.
-            string port = Defaults.Instance.PortName;
+            // Defaults.def is read at the first use of Defaults, as Program.Main does asking for
+            // the skin, and the mode it names decides whether connecting opens the Setup Wizard;
+            // each test starts from the mode it asks.
+            bool skinned = Defaults.Instance.IsSkinned;
             Defaults.Instance.CurrentMode = mode;
             mono_runtime_set_main_args(1, new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelroTo.exe") });
             MethodInfo main = typeof(MainForm).Assembly.GetType("WelroTo.Program")
@@ -136,6 +137,29 @@ namespace WelroTo.Tests
         public void Click(string button)
         {
             Form.BeginInvoke((Action)(() => Get<Button>(button).PerformClick()));
+        }
+
+        /// <summary>Selects a page in the menu tree, as the user clicks its node.</summary>
+        public void Show(string page)
+        {
+            TreeView menu = Get<TreeView>("menuList");
+            Ui(() => menu.SelectedNode = menu.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == page));
+        }
+
+        /// <summary>Presses the visible button showing this text on a dialog, without waiting for what it opens.</summary>
+        public static void Press(Form dialog, string text)
+        {
+            dialog.BeginInvoke((Action)(() => dialog.Controls.OfType<Button>().First(b => b.Visible && b.Text == text).PerformClick()));
+        }
+
+        /// <summary>The text of a Lib/Help topic as the program's rich text boxes show it.</summary>
+        public static string Topic(string file)
+        {
+            using (RichTextBox box = new RichTextBox())
+            {
+                box.Rtf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lib/Help", file));
+                return box.Text;
+            }
         }
 
         // Mono sets it once the form and its children are shown. Until then a call invoked from
