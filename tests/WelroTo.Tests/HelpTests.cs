@@ -81,7 +81,8 @@ namespace WelroTo.Tests
             {
                 rig.Show("Input Setup");
                 RichTextBox pane = rig.Get<RichTextBox>("easyInputSetupTextBox");
-                Assert.Equal(Rig.Topic("InputSource.rtf"), rig.Ui(() => pane.Text));
+                Raise(rig, rig.Get<Label>("easyLinkLabel"), "OnMouseEnter", EventArgs.Empty);
+                Assert.Equal(Rig.Topic("Link.rtf"), rig.Ui(() => pane.Text));
                 Raise(rig, rig.Get<Label>("easyAingainLabel"), "OnMouseEnter", EventArgs.Empty);
                 Assert.Equal(Rig.Topic("InputGainTrim.rtf"), rig.Ui(() => pane.Text));
             }
