@@ -217,6 +217,10 @@ namespace EvnoTra.Preset
                 form.blanketErrorReport.Invoke(this.GetType().Name + ".SwapToEasyMode Error: Preset not fully loaded... Continuing", ErrorType.Preset);
             }
 
+            // change defaults (before UpdateControls below, which fills the easy setup controls
+            // only in easy mode)
+            Defaults.Instance.CurrentMode = ModeType.Easy;
+
             // if controls (0) are OP50 or SL240... no need to read them
             // they are already set!
             if (coms.Connected == true)
@@ -257,8 +261,6 @@ namespace EvnoTra.Preset
                 // save the name
                 CURRENT_NAME = factory_0.Name;
             }
-            // change defaults
-            Defaults.Instance.CurrentMode = ModeType.Easy;
         }
 
         private bool IsCurrentPresetEasy()
