@@ -87,7 +87,7 @@ namespace WelroTo.Tests
         public static Dictionary<string, string> Device(this Rig rig)
         {
             string show = rig.Ui(() => rig.Get<Coms>("coms").AutoShow(0));
-            return show.Split('\r', '\n').Select(l => l.Split(' ')).Where(p => p.Length == 2)
+            return show.Split('\r', '\n').Select(l => l.Split(' ')).Where(p => p.Length == 2 && p[0] != "show")
                 .ToDictionary(p => p[0], p => p[1]);
         }
 

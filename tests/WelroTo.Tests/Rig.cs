@@ -73,8 +73,10 @@ namespace WelroTo.Tests
             // whether connecting opens the Setup Wizard; each test starts from the mode it asks.
             string port = Defaults.Instance.PortName;
             Defaults.Instance.CurrentMode = mode;
-            // A new process starts with the easy tree shown, as InitMenu shows it.
+            // A new process starts with the easy tree shown, as InitMenu shows it, and with
+            // Load Setup Values off.
             Defaults.Instance.MenuMode = ModeType.Easy;
+            Defaults.Instance.LoadSetupValues = false;
             mono_runtime_set_main_args(1, new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelroTo.exe") });
             MethodInfo main = typeof(MainForm).Assembly.GetType("WelroTo.Program")
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
