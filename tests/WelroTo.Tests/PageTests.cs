@@ -98,13 +98,9 @@ namespace WelroTo.Tests
         public static void Disconnect(this Rig rig)
         {
             rig.Click("connect_btn");
-            Rig.WaitFor(() =>
-            {
-                Form ask = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageForm");
-                if (ask != null)
-                    ask.Invoke((Action)(() => ask.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick()));
-                return rig.Text("connect_btn") == "Connect";
-            });
+            Form ask = rig.Dialog<Form>(f => f.GetType().Name == "MessageForm");
+            ask.Invoke((Action)(() => ask.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick()));
+            Rig.WaitFor(() => rig.Text("connect_btn") == "Connect");
         }
 
         /// <summary>
@@ -209,6 +205,23 @@ namespace WelroTo.Tests
                     "aesoutTrackBar", -20, "aesout", "-20.00", "aesoutTrackBar", 0, "aesout", "0.00",
                     "alogoutTrackBar", -6, "alogout", "-6.00", "alogoutTrackBar", 18, "alogout", "18.00");
                 rig.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void ATypedValueOutsideTheSliderOrNotANumberIsNotSent()
+        {
+            using (Rig rig = new Rig("--revision 1.290"))
+            {
+                rig.Connect();
+                rig.Page("Limiter Advanced");
+                rig.Type("wbfaTextBox", "100.5");
+                Assert.Equal("Status: Error [Value \"100.5\" is out-of-bounds] Please try again...", rig.Text("statusLabel"));
+                Assert.Equal("5.00m", rig.Text("wbfaTextBox"));
+                rig.Type("wbfaTextBox", "fast");
+                Assert.Equal("Status: Error [Value \"fast\" is not in the correct format] Please try again...", rig.Text("statusLabel"));
+                Assert.Equal("5.00m", rig.Text("wbfaTextBox"));
+                Assert.Equal("5.00m", rig.Device()["wbfa"]);
             }
         }
 

@@ -195,8 +195,11 @@ namespace WelroTo.Tests
                 Dictionary<string, string> radio = rig.Device();
                 Assert.Equal(36, File.ReadAllText(mine).Split('\n').Length);
                 rig.Tick("factoryPresetButton2");
+                Dictionary<string, string> before = rig.Device();
                 Open(rig, mine, "Mine");
                 Assert.Equal(WithoutSetup(saved), WithoutSetup(rig.Device()));
+                // Load Setup Values is off in Expert mode: the setup values stay as they were.
+                Assert.Equal(before.Except(WithoutSetup(before)), rig.Device().Except(WithoutSetup(rig.Device())));
                 Open(rig, fm, "Radio");
                 Assert.Equal(WithoutSetup(radio), WithoutSetup(rig.Device()));
                 Assert.Equal("Mine", rig.Text("customPresetTextBox1"));

@@ -141,10 +141,15 @@ namespace WelroTo.Tests
             Form.BeginInvoke((Action)(() => Get<Button>(button).PerformClick()));
         }
 
-        /// <summary>Waits for a dialog of type T to open on top of the window.</summary>
+        /// <summary>
+        /// Waits for a dialog of type T to open on top of the window, until Mono has shown it
+        /// (raised its Shown event): acting on a dialog still being shown breaks the layout of
+        /// its text boxes now and then.
+        /// </summary>
         public T Dialog<T>(Func<T, bool> which = null) where T : Form
         {
-            return (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != Form && (which == null || which(f))));
+            FieldInfo shown = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (T)WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != Form && (bool)shown.GetValue(f) && (which == null || which(f))));
         }
 
         public static object WaitFor(Func<object> found, int seconds = 30)
