@@ -13,11 +13,6 @@ namespace WelroTo.Tests
 {
     public class ConnectionTests
     {
-        static string Text(Rig rig, string control)
-        {
-            return rig.Ui(() => rig.Get<Control>(control).Text);
-        }
-
         /// <summary>Presses the button with the given caption on a dialog.</summary>
         static void Answer(Form dialog, string caption)
         {
@@ -35,15 +30,9 @@ namespace WelroTo.Tests
             return null;
         }
 
-        /// <summary>Shows a page as its menu node does; a button works only on the page shown.</summary>
-        static void Open(Rig rig, string parent, string page)
-        {
-            rig.Call("SelectMenuNode", parent, page);
-        }
-
         static void Save(Rig rig)
         {
-            Open(rig, "Security", "Save");
+            rig.Page("Save");
             rig.Ui(() => rig.Get<Button>("saveButton").PerformClick());
         }
 
@@ -53,14 +42,14 @@ namespace WelroTo.Tests
             // again. LoginUser stops them only if they run, so a login typed within milliseconds
             // would race the meter thread for the reply.
             Rig.WaitFor(() => Rig.Field<bool>(rig.Get<Coms>("coms"), "meter_running"));
-            Open(rig, "Security", "Login");
+            rig.Page("Login");
             rig.Ui(() => { rig.Get<TextBox>("loginTextBox").Text = password; rig.Get<Button>("loginButton").PerformClick(); });
             return rig.Ui(() => rig.Get<Label>("loginErrorLabel").Visible ? rig.Get<Label>("loginErrorLabel").Text : rig.Get<Label>("logcheckLabel").Text);
         }
 
         static string ChangePassword(Rig rig, string old, string password, string retyped)
         {
-            Open(rig, "Security", "Password");
+            rig.Page("Password");
             rig.Ui(() =>
             {
                 rig.Get<TextBox>("oldPassTextBox").Text = old;
@@ -68,7 +57,7 @@ namespace WelroTo.Tests
                 rig.Get<TextBox>("retypePassTextBox").Text = retyped;
                 rig.Get<Button>("changePassButton").PerformClick();
             });
-            return Text(rig, "loginStatusLabel");
+            return rig.Text("loginStatusLabel");
         }
 
         static object Bar(Rig rig, string name)
@@ -136,16 +125,16 @@ namespace WelroTo.Tests
             using (Rig rig = new Rig("--revision 1.250", ModeType.Expert))
             {
                 rig.Connect();
-                Assert.Equal("DSP Revision: 1.250", Text(rig, "dspRevisionLabel"));
-                Assert.Equal("Revision Date: 2009-03-10 14:22:01", Text(rig, "dspDateLabel"));
-                Assert.Equal("FM", Text(rig, "factoryPresetButton1"));
-                Assert.Equal("0.50s", Text(rig, "agcaTextBox"));
-                Assert.Equal("Status: Connected", Text(rig, "statusLabel"));
+                Assert.Equal("DSP Revision: 1.250", rig.Text("dspRevisionLabel"));
+                Assert.Equal("Revision Date: 2009-03-10 14:22:01", rig.Text("dspDateLabel"));
+                Assert.Equal("FM", rig.Text("factoryPresetButton1"));
+                Assert.Equal("0.50s", rig.Text("agcaTextBox"));
+                Assert.Equal("Status: Connected", rig.Text("statusLabel"));
                 Rig.WaitFor(() => Meter<bool>(rig, "inputLeftBarsControl", "connected"));
 
                 rig.Click("connect_btn");
-                Rig.WaitFor(() => Text(rig, "connect_btn") == "Connect");
-                Assert.Equal("Status: Not Connected", Text(rig, "statusLabel"));
+                Rig.WaitFor(() => rig.Text("connect_btn") == "Connect");
+                Assert.Equal("Status: Not Connected", rig.Text("statusLabel"));
                 Assert.Null(Rig.Field<object>(rig.Get<Coms>("coms"), "serial_coms"));
                 Assert.Contains("agca 0.50s", rig.Get<Coms>("coms").GetState());
             }
@@ -159,7 +148,7 @@ namespace WelroTo.Tests
             {
                 rig.Connect("Easy");
                 Assert.True(Defaults.Instance.IsModeEasy);
-                Assert.Equal("Logged-in", Text(rig, "logcheckLabel"));
+                Assert.Equal("Logged-in", rig.Text("logcheckLabel"));
                 // Choosing Easy loads the processor with the Easy Mode default settings.
                 Assert.Contains("agca 3.00s", rig.Ui(() => rig.Get<Coms>("coms").AutoShow(0)));
                 Save(rig);
@@ -172,15 +161,15 @@ namespace WelroTo.Tests
             using (Rig rig = new Rig("--revision 1.290", ModeType.Expert))
             {
                 rig.Connect();
-                Assert.Equal("Logged-out", Text(rig, "logcheckLabel"));
+                Assert.Equal("Logged-out", rig.Text("logcheckLabel"));
                 Assert.Equal("[ password incorrect: please try again ]", Login(rig, "BBBB"));
                 Assert.False(rig.Ui(() => rig.Get<Button>("saveButton").Enabled));
                 Assert.Equal("Logged-in", Login(rig, "aaaa"));
                 Assert.True(rig.Ui(() => rig.Get<Button>("saveButton").Enabled && rig.Get<Button>("changePassButton").Enabled));
 
                 rig.Click("logoutButton");
-                Rig.WaitFor(() => Text(rig, "logcheckLabel") == "Logged-out");
-                Assert.Equal("Status: Logged out", Text(rig, "statusLabel"));
+                Rig.WaitFor(() => rig.Text("logcheckLabel") == "Logged-out");
+                Assert.Equal("Status: Logged out", rig.Text("statusLabel"));
                 Assert.False(rig.Ui(() => rig.Get<Button>("saveButton").Enabled || rig.Get<Button>("changePassButton").Enabled));
             }
         }
@@ -195,9 +184,9 @@ namespace WelroTo.Tests
                 Assert.Equal("Status: Error: old password was not accepted by the processor", ChangePassword(rig, "ZZZZ", "BC12", "BC12"));
                 Assert.Equal("Status: Password Changed", ChangePassword(rig, "aaaa", "bc12", "BC12"));
 
-                Open(rig, "Security", "Login");
+                rig.Page("Login");
                 rig.Click("logoutButton");
-                Rig.WaitFor(() => Text(rig, "logcheckLabel") == "Logged-out");
+                Rig.WaitFor(() => rig.Text("logcheckLabel") == "Logged-out");
                 Assert.Equal("[ password incorrect: please try again ]", Login(rig, "AAAA"));
                 Assert.Equal("Logged-in", Login(rig, "BC12"));
             }
@@ -221,12 +210,12 @@ namespace WelroTo.Tests
             {
                 rig.Connect("Easy");
                 Save(rig);
-                Assert.Contains("saved lasteasy.MCR", Text(rig, "feedbackLabel"));
+                Assert.Contains("saved lasteasy.MCR", rig.Text("feedbackLabel"));
                 Save(rig);
-                Assert.Contains("prewrite [no new changes to save]", Text(rig, "feedbackLabel"));
+                Assert.Contains("prewrite [no new changes to save]", rig.Text("feedbackLabel"));
 
                 rig.Click("connect_btn");
-                Rig.WaitFor(() => Text(rig, "connect_btn") == "Connect");
+                Rig.WaitFor(() => rig.Text("connect_btn") == "Connect");
                 Defaults.Instance.CurrentMode = ModeType.Expert;
                 rig.Connect();
                 Assert.True(Defaults.Instance.IsModeEasy);
@@ -303,9 +292,9 @@ namespace WelroTo.Tests
                 Thread.Sleep(1500);
                 rig.Form.BeginInvoke((Action)(() => rig.Get<CheckBox>("cmponCheckBox").Checked = false));
                 Answer(rig.Dialog<Form>(f => f.Text == "Login Timeout!"), "OK");
-                Rig.WaitFor(() => Text(rig, "logcheckLabel") == "Logged-out");
+                Rig.WaitFor(() => rig.Text("logcheckLabel") == "Logged-out");
                 Assert.True(rig.Ui(() => rig.Get<Control>("loginPanel").Enabled && !rig.Get<Button>("saveButton").Enabled));
-                Assert.Equal("Disconnect", Text(rig, "connect_btn"));
+                Assert.Equal("Disconnect", rig.Text("connect_btn"));
             }
         }
 
@@ -325,16 +314,16 @@ namespace WelroTo.Tests
                 Form first = countdown(null);
                 Answer(first, "Continue");
                 Form second = countdown(first);
-                Assert.Equal("Disconnect", Text(rig, "connect_btn"));
+                Assert.Equal("Disconnect", rig.Text("connect_btn"));
                 Answer(second, "Stop");
-                Rig.WaitFor(() => Text(rig, "connect_btn") == "Connect");
-                Assert.Equal("Status: Not Connected", Text(rig, "statusLabel"));
+                Rig.WaitFor(() => rig.Text("connect_btn") == "Connect");
+                Assert.Equal("Status: Not Connected", rig.Text("statusLabel"));
 
                 // Left alone, the countdown ends the session too.
                 rig.Connect();
                 Form third = countdown(second);
                 third.Invoke((Action)(() => third.GetType().GetField("seconds", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(third, 1)));
-                Rig.WaitFor(() => Text(rig, "connect_btn") == "Connect");
+                Rig.WaitFor(() => rig.Text("connect_btn") == "Connect");
             }
         }
 
@@ -345,8 +334,8 @@ namespace WelroTo.Tests
             {
                 rig.Connect();
                 rig.Ui(() => rig.Get<CheckBox>("cmponCheckBox").Checked = false);
-                Assert.Equal("Status: Wrote command: set cmpon 0", Text(rig, "statusLabel"));
-                Assert.Equal("write cmpon 0", Text(rig, "feedbackLabel").Trim());
+                Assert.Equal("Status: Wrote command: set cmpon 0", rig.Text("statusLabel"));
+                Assert.Equal("write cmpon 0", rig.Text("feedbackLabel").Trim());
                 Save(rig);
             }
         }
@@ -380,8 +369,8 @@ namespace WelroTo.Tests
                 Assert.Equal(new[] { "1: Current Session Log", "2: 03/02/2020 10:00:00", "3: 02/02/2020 10:00:00", "4: 01/02/2020 10:00:00" },
                              rig.Ui(() => logs.Items.Cast<string>().ToArray()));
                 rig.Ui(() => logs.SelectedIndex = 3);
-                Assert.Equal("Wrote command: session 1", Text(rig, "logsTextBox"));
-                Assert.Equal("Message: 01/02/2020 10:00:00", Text(rig, "logsMessageLabel"));
+                Assert.Equal("Wrote command: session 1", rig.Text("logsTextBox"));
+                Assert.Equal("Message: 01/02/2020 10:00:00", rig.Text("logsMessageLabel"));
             }
         }
     }

@@ -18,8 +18,7 @@ namespace WelroTo.Tests
         /// </summary>
         static void Raise(Rig rig, Control control, string on, EventArgs args)
         {
-            rig.Form.BeginInvoke((Action)(() => control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null)
-                .Invoke(control, new object[] { args })));
+            rig.Form.BeginInvoke((Action)(() => User.Raise(control, on, args)));
         }
 
         /// <summary>Waits for the desktop's opener (stubs/opener) to be asked to open this.</summary>
@@ -33,7 +32,7 @@ namespace WelroTo.Tests
         {
             using (Rig rig = new Rig())
             {
-                rig.Show("Help");
+                rig.Page("Help");
                 LinkLabel[] links = rig.Ui(() => rig.Get<Panel>("manualsPanelFront").Controls.OfType<LinkLabel>().ToArray());
                 string[] manuals = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lib/Manuals"), "*.pdf");
                 Assert.Equal(manuals.Select(Path.GetFileName).OrderBy(m => m), links.Select(l => l.Text).OrderBy(l => l));
@@ -50,12 +49,12 @@ namespace WelroTo.Tests
         {
             using (Rig rig = new Rig("--revision 1.290"))
             {
-                rig.Show("About");
+                rig.Page("About");
                 LinkLabel vendor = rig.Get<LinkLabel>("selrolioLinkLabel");
                 Raise(rig, vendor, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(vendor.Links[0]));
                 Opened("http://www.dsp-vendor.example");
 
-                rig.Show("Config");
+                rig.Page("Config");
                 Raise(rig, rig.Get<RichTextBox>("updateRichTextBox"), "OnLinkClicked", new LinkClickedEventArgs("http://www.selrolio.example/"));
                 Opened("http://www.selrolio.example/");
 
@@ -79,7 +78,7 @@ namespace WelroTo.Tests
         {
             using (Rig rig = new Rig())
             {
-                rig.Show("Input Setup");
+                rig.Page("Input Setup");
                 RichTextBox pane = rig.Get<RichTextBox>("easyInputSetupTextBox");
                 Raise(rig, rig.Get<Label>("easyLinkLabel"), "OnMouseEnter", EventArgs.Empty);
                 Assert.Equal(Rig.Topic("Link.rtf"), rig.Ui(() => pane.Text));
@@ -95,7 +94,7 @@ namespace WelroTo.Tests
         {
             using (Rig rig = new Rig(device, ModeType.Expert))
             {
-                rig.Show("About");
+                rig.Page("About");
                 Assert.Equal("DSP Revision: [ Not Available ]", rig.Ui(() => rig.Get<Label>("dspRevisionLabel").Text));
                 rig.Connect();
                 Assert.Equal("DSP Revision: 1.290", rig.Ui(() => rig.Get<Label>("dspRevisionLabel").Text));

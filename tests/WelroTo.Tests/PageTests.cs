@@ -45,7 +45,7 @@ namespace WelroTo.Tests
             return control;
         }
 
-        static void Raise(Control control, string on, EventArgs e)
+        public static void Raise(Control control, string on, EventArgs e)
         {
             control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
                 .Invoke(control, new object[] { e });

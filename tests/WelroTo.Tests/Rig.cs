@@ -133,21 +133,9 @@ namespace WelroTo.Tests
             WaitFor(() => Ui(() => Get<Button>("connect_btn").Text == "Disconnect" && Form.Cursor == Cursors.Default));
         }
 
-        public object Call(string method, params object[] args)
-        {
-            return Ui(() => typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args));
-        }
-
         public void Click(string button)
         {
             Form.BeginInvoke((Action)(() => Get<Button>(button).PerformClick()));
-        }
-
-        /// <summary>Selects a page in the menu tree, as the user clicks its node.</summary>
-        public void Show(string page)
-        {
-            TreeView menu = Get<TreeView>("menuList");
-            Ui(() => menu.SelectedNode = menu.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == page));
         }
 
         /// <summary>Presses the visible button showing this text on a dialog, without waiting for what it opens.</summary>

@@ -23,7 +23,7 @@ namespace WelroTo.Tests
             using (Rig rig = new Rig())
             {
                 Assert.NotNull(rig.Get<SkinCrafter>("skin"));
-                rig.Show("Config");
+                rig.Page("Config");
                 Task choose = Task.Run(() => rig.Ui(() => rig.Get<RadioButton>("removeSkinRadioButton").Checked = true));
                 Form ask = rig.Dialog<Form>(f => f.Text == "Remove Selrolio Skin");
                 Assert.Equal(Rig.Topic("RemoveSkin.rtf"), ask.Invoke((Func<string>)(() => Rig.Field<RichTextBox>(ask, "messageFormTextBox").Text)));

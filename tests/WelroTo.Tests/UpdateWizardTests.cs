@@ -16,7 +16,7 @@ namespace WelroTo.Tests
         static Form OpenAndNext(Rig rig)
         {
             rig.Connect();
-            rig.Show("Config");
+            rig.Page("Config");
             rig.Click("updateDspButton");
             Form wizard = rig.Dialog<Form>(f => f.GetType().Name == "DspUpdateWizard");
             Rig.Press(wizard, "Next");
@@ -97,7 +97,7 @@ namespace WelroTo.Tests
                 using (Rig rig = new Rig("--revision 1.290"))
                 {
                     rig.Connect();
-                    rig.Show("Config");
+                    rig.Page("Config");
                     rig.Click("updateDspButton");
                     Form error = rig.Dialog<Form>(f => f.Text == "Update Initialisation Error");
                     Rig.Press(error, "Close");
