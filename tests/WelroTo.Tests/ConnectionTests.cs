@@ -13,23 +13,6 @@ namespace WelroTo.Tests
 {
     public class ConnectionTests
     {
-        /// <summary>Presses the button with the given caption on a dialog.</summary>
-        static void Answer(Form dialog, string caption)
-        {
-            dialog.Invoke((Action)(() => Find(dialog, caption).PerformClick()));
-        }
-
-        static Button Find(Control parent, string caption)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                Button b = c is Button && c.Text == caption ? (Button)c : Find(c, caption);
-                if (b != null)
-                    return b;
-            }
-            return null;
-        }
-
         static void Save(Rig rig)
         {
             rig.Page("Save");
@@ -291,7 +274,7 @@ namespace WelroTo.Tests
                 rig.Connect();
                 Thread.Sleep(1500);
                 rig.Form.BeginInvoke((Action)(() => rig.Get<CheckBox>("cmponCheckBox").Checked = false));
-                Answer(rig.Dialog<Form>(f => f.Text == "Login Timeout!"), "OK");
+                Rig.Answer(rig.Dialog<Form>(f => f.Text == "Login Timeout!"), "OK");
                 Rig.WaitFor(() => rig.Text("logcheckLabel") == "Logged-out");
                 Assert.True(rig.Ui(() => rig.Get<Control>("loginPanel").Enabled && !rig.Get<Button>("saveButton").Enabled));
                 Assert.Equal("Disconnect", rig.Text("connect_btn"));
@@ -312,10 +295,10 @@ namespace WelroTo.Tests
                 };
                 rig.Connect();
                 Form first = countdown(null);
-                Answer(first, "Continue");
+                Rig.Answer(first, "Continue");
                 Form second = countdown(first);
                 Assert.Equal("Disconnect", rig.Text("connect_btn"));
-                Answer(second, "Stop");
+                Rig.Answer(second, "Stop");
                 Rig.WaitFor(() => rig.Text("connect_btn") == "Connect");
                 Assert.Equal("Status: Not Connected", rig.Text("statusLabel"));
 
@@ -350,7 +333,7 @@ namespace WelroTo.Tests
                 rig.Connect();
                 rig.Ui(() => rig.Get<CheckBox>("cmponCheckBox").Checked = false);
                 rig.Form.BeginInvoke((Action)rig.Form.Close);
-                Answer(rig.Dialog<Form>(f => f.Text == "Save Settings"), "OK");
+                Rig.Answer(rig.Dialog<Form>(f => f.Text == "Save Settings"), "OK");
                 Rig.WaitFor(() => rig.Form.IsDisposed);
             }
             Assert.Contains("Wrote command: prewrite 0 lastsaved", ThisSessionLog());

@@ -99,7 +99,7 @@ namespace WelroTo.Tests
         {
             rig.Click("connect_btn");
             Form ask = rig.Dialog<Form>(f => f.GetType().Name == "MessageForm");
-            ask.Invoke((Action)(() => ask.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick()));
+            Rig.Answer(ask, "OK");
             Rig.WaitFor(() => rig.Text("connect_btn") == "Connect");
         }
 

@@ -138,6 +138,23 @@ namespace WelroTo.Tests
             Form.BeginInvoke((Action)(() => Get<Button>(button).PerformClick()));
         }
 
+        /// <summary>Presses the button with the given caption on a dialog, and waits for what it does.</summary>
+        public static void Answer(Form dialog, string caption)
+        {
+            dialog.Invoke((Action)(() => Find(dialog, caption).PerformClick()));
+        }
+
+        static Button Find(Control parent, string caption)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                Button b = c is Button && c.Text == caption ? (Button)c : Find(c, caption);
+                if (b != null)
+                    return b;
+            }
+            return null;
+        }
+
         /// <summary>Presses the visible button showing this text on a dialog, without waiting for what it opens.</summary>
         public static void Press(Form dialog, string text)
         {
