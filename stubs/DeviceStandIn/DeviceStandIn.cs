@@ -2,10 +2,10 @@
 // hardware. It keeps a processor's state (login, live settings, ten preset slots, metering,
 // the update modes) and answers the serial protocol the controller speaks, as described in
 // shared/notes/device-protocol.md. It talks raw ASCII on stdin/stdout; a start script joins it
-// to a pseudo-terminal, e.g.
-//   socat PTY,link=/dev/ttyUSB77,raw,echo=0 EXEC:"mono DeviceStandIn.exe --idle-logout 600" &
+// to a pseudo-terminal through socat and a fifo, which hands each option on whole, e.g.
+//   mkfifo f; mono DeviceStandIn.exe --date "2008-11-02 10:00:00" <f |
+//     socat PTY,link=/dev/ttyUSB77,raw,echo=0 STDIO >f &
 //   exec 3<>/dev/ttyUSB77     # hold the slave open while the controller closes and reopens it
-// (a --date with a space needs socat's nested quotes: 'EXEC:"mono ... --date \"2008-11-02 10:00:00\""')
 // and the controller runs with LD_PRELOAD=stubs/ptyshim/bin/ptyshim.so so Mono can use the pty.
 // Nothing is kept on disk: the state lasts as long as the process.
 //
