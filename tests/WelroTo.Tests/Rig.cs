@@ -199,7 +199,15 @@ namespace WelroTo.Tests
         {
             if (!Form.IsDisposed)
                 Form.BeginInvoke((Action)Form.Close);
-            ui.Join(30000);
+            WaitFor(() => Form.IsDisposed);
+            // Mono's message loop drops its quit message when the window it names is gone before
+            // the loop reads it. A loop left running would take the X events of the next test's
+            // program, so it is ended.
+            if (!ui.Join(2000))
+            {
+                ui.Abort();
+                ui.Join(5000);
+            }
             if (Device != null)
                 Device.Dispose();
         }
