@@ -1320,6 +1320,11 @@ namespace EvnoTra.Connections
                                 }
                                 this.StartBars();
                         }
+                        else
+                        {
+                                // Nothing was sent: not connected or not logged in.
+                                retvalue = 3;
+                        }
                         return retvalue;
                 }
                 #endregion
@@ -1505,7 +1510,7 @@ namespace EvnoTra.Connections
                                 Close("Coms.UpdateWrite "
                                     + "Exception" 
                                     + " [" 
-                                    + e.InnerException.GetType().Name
+                                    + (e.InnerException ?? e).GetType().Name
                                     + "]["
                                     + e.Message
                                     + "]Write Aborted",
@@ -1752,7 +1757,7 @@ namespace EvnoTra.Connections
 						string[] tokens = 
                 			new string[5] {	"Coms.Run "
 									+ "Exception" + " [",
-                    						e.InnerException.GetType().Name, 
+                    						(e.InnerException ?? e).GetType().Name, 
 							"][", e.Message, "]"};
 
                 				err_string = String.Concat(tokens);
@@ -1965,7 +1970,7 @@ namespace EvnoTra.Connections
                                 catch(Exception e)
                                 {
                                 retstring = "Communications.StopBars Exception [" 
-                                                + e.InnerException.GetType().Name
+                                                + (e.InnerException ?? e).GetType().Name
                                                 + "]["
                                                 + e.Message
                                                 + "]";

@@ -219,9 +219,11 @@ namespace EvnoTra.Connections
                         sp.Write(temp, index, 1);
                     }
 
-                    // Restarts the 9-minute countdown from this write.
-                    timer_ref.Change(this.timer_timeout,
-                            System.Threading.Timeout.Infinite);
+                    // Restarts the 9-minute countdown from this write, unless StopTimer has
+                    // released the timer.
+                    if (timer_ref != null)
+                        timer_ref.Change(this.timer_timeout,
+                                System.Threading.Timeout.Infinite);
                 }
             }
             catch (System.Exception e)
@@ -248,6 +250,8 @@ namespace EvnoTra.Connections
             }
             catch (System.Exception e)
             {
+                // Released too when closing the port throws.
+                StopTimer();
                 throw new MasterException("SerialComs.Close", e);
             }	
         }

@@ -428,7 +428,8 @@ namespace EvnoTra.FileIO
 			// A locked or non-readable stream is replaced by a read-only one with FileShare.None.
 			if (fstream == null || (fstream != null && (fstream.CanRead == false || locked == true)))
 			{
-				fstream.Close();
+				if (fstream != null)
+					fstream.Close();
 				locked = false;
 				append = false;
 				try
@@ -462,7 +463,8 @@ namespace EvnoTra.FileIO
 		{
 			if (fstream == null || (fstream != null && (fstream.CanRead == false || locked == true)))
 			{
-				fstream.Close();
+				if (fstream != null)
+					fstream.Close();
 				locked = false;
 				append = false;
 				try
@@ -509,7 +511,8 @@ namespace EvnoTra.FileIO
 				{
 					if (fstream == null || (fstream != null && (fstream.CanRead == false || locked == true)))
 					{
-						fstream.Close();
+						if (fstream != null)
+							fstream.Close();
 						locked = false;
 						append = false;
 						try
@@ -586,7 +589,8 @@ namespace EvnoTra.FileIO
 			// call reopens in append mode.
 			if (fstream == null || (fstream != null && (fstream.CanWrite == false || locked == true || append == false)))
 			{
-				fstream.Close();
+				if (fstream != null)
+					fstream.Close();
 				locked = false;
 				append = true;
 
@@ -710,6 +714,9 @@ namespace EvnoTra.FileIO
 				}
 				catch (Exception e)
 				{
+					// A stream that opened but could not be locked is closed before the next try.
+					if (lockFS != null)
+						lockFS.Close();
 					if (--repeat_times <= 0)
 						throw new MasterException("IOStream.LockFS", e);
 

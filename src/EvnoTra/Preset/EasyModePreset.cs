@@ -40,7 +40,7 @@ namespace EvnoTra.Preset
   				foreach (String line in items)
   				{
   					String temp = line.Trim ();
-					if (!temp.StartsWith ("//"))
+					if (temp.Length > 0 && !temp.StartsWith ("//"))
 						itemList.Add (line.Split (new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries));
   				} // end foreach
   								
@@ -121,7 +121,7 @@ namespace EvnoTra.Preset
 															if (temp[0].Equals ("base_id"))
 															{
 																int val = 0;
-																if (Int32.TryParse (temp[1], intstyle, invarient, out val))
+																if (temp.Length > 1 && Int32.TryParse (temp[1], intstyle, invarient, out val))
 																{
 																	this.Identity.Param = temp[0];
 																	this.Identity.Value = temp[1];
@@ -131,10 +131,15 @@ namespace EvnoTra.Preset
 															else
 															{
 																int j = this.GetIndex (temp[0]);
-																if (j != -1)
+																if (j != -1 && temp.Length > 1)
 																	this.ItemList[j] = new PresetItem (temp[0], temp[1], j);
 															}
 				} // end for i
+				
+				// Each of the ten multi-value rows must be present.
+				if (agcmaxg_items == null || agcgate_items == null || agcpslop_items == null || agcnslop_items == null || agca_items == null ||
+					agcr_items == null || agcmode_items == null || wbsa_items == null || wbsr_items == null || wbdrive_items == null)
+					this.Empty = true;
 				
 				if (!this.Empty)
 				{
@@ -196,7 +201,8 @@ namespace EvnoTra.Preset
 			private PresetItem[] SetupPresetItemArrays (String[] defs)
 			{
 				PresetItem[] items = null;
-				if (defs.Length >= PI_SIZE)
+				// The key and exactly PI_SIZE values.
+				if (defs.Length == PI_SIZE + 1)
 				{
 					items = new PresetItem[PI_SIZE];
 					String def = String.Empty;

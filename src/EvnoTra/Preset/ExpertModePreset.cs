@@ -90,9 +90,11 @@ namespace EvnoTra.Preset
 				return ;
 			}
 
+			// Each item is copied, so a change to the copy leaves the original preset as it was.
 			for (int i = 0; i < preset.ItemList.Length; i++)
 			{
-				this.ItemList[i] = preset.ItemList[i];
+				if (preset.ItemList[i] != null)
+					this.ItemList[i] = new PresetItem(preset.ItemList[i]);
 			}
 			this.Identity = preset.Identity;
 		}

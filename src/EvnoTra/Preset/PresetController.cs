@@ -121,6 +121,7 @@ namespace EvnoTra.Preset
         // all depends on the current preset and COM status
         private void SwapToExpertMode()
         {
+            IPreset last_working_preset = working_preset;
             // if current preset is easy
             if (IsCurrentPresetEasy() == true)
             {
@@ -137,9 +138,12 @@ namespace EvnoTra.Preset
                 // get the new settings
                 IPreset show_0 = new ExpertModePreset(coms.AutoShow(0));
                 // On an empty read the mode flag is left unchanged, so the controller stays in
-                // easy mode even though the lists may already point at expert.
+                // easy mode, and the lists and undo stack go back to easy.
                 if (show_0.Empty == true)
                 {
+                    preset_list = easy_preset_list;
+                    working_preset = last_working_preset;
+                    undo_stack = easy_undo_stack;
                     form.blanketErrorReport.Invoke(this.GetType().Name + ".SwapToExpertMode Error: Expert Mode Preset empty [Could not update controls]", ErrorType.Preset);
                     return;
                 }

@@ -26,17 +26,18 @@ namespace EvnoTra.Preset
 		{			
 			try 
 			{				
-				IOStreamController stream = new EasyModeAppStream();
-				stream.Open("\\EasyMode.def");
+				using (IOStreamController stream = new EasyModeAppStream())
+				{
+					stream.Open("\\EasyMode.def");
 
-				string default_file = stream.Read();
+					string default_file = stream.Read();
 
-				stream.Dispose();
-				return default_file;
+					return default_file;
+				}
 			} 
 			catch (Exception e) 
 			{
-				ReportError("PresetFileIO.ReadDefaultFile [" + e.InnerException.GetType().Name + "][" + e.Message + "] Error reading default EasyMode preset file"); 
+				ReportError("PresetFileIO.ReadDefaultFile [" + (e.InnerException ?? e).GetType().Name + "][" + e.Message + "] Error reading default EasyMode preset file"); 
 			}
 			return String.Empty;
 		}
@@ -78,7 +79,7 @@ namespace EvnoTra.Preset
 			} 
 			catch (Exception e) 
 			{
-				ReportError("PresetFileIO.LoadEasyModeFactoryFiles [" + e.InnerException.GetType().Name + "][" + e.Message + "] Error reading Preset file");
+				ReportError("PresetFileIO.LoadEasyModeFactoryFiles [" + (e.InnerException ?? e).GetType().Name + "][" + e.Message + "] Error reading Preset file");
 				presets.Clear();
 			}
 			stream.Dispose();
@@ -139,7 +140,7 @@ namespace EvnoTra.Preset
 			} 
 			catch (Exception e) 
 			{
-				ReportError("PresetFileIO.OpenPresetFile [" + e.InnerException.GetType().Name + "][" + e.Message + "] Error reading Preset file");
+				ReportError("PresetFileIO.OpenPresetFile [" + (e.InnerException ?? e).GetType().Name + "][" + e.Message + "] Error reading Preset file");
 				presetContents = String.Empty;
 			}
 			
@@ -199,7 +200,7 @@ namespace EvnoTra.Preset
 				} 
 				catch (Exception e) 
 				{
-					ReportError("PresetFileIO.SavePresetToFile [" + e.InnerException.GetType().Name + "][" + e.Message + "] Error saving Preset file");
+					ReportError("PresetFileIO.SavePresetToFile [" + (e.InnerException ?? e).GetType().Name + "][" + e.Message + "] Error saving Preset file");
 				}
 				// The stream is disposed whether the dialog was cancelled or the write failed.
 				stream.Dispose();

@@ -64,7 +64,7 @@ namespace EvnoTra.Utils
 				// On failure io_stream becomes null, so later writes only update the form and the
 				// session text.
 				CloseStream();
-				WriteLogError("ViewLogs.InitLogs Exception [" + e.InnerException.GetType().Name + "][" + e.Message + "]", "Can't Write Log to File");
+				WriteLogError("ViewLogs.InitLogs Exception [" + (e.InnerException ?? e).GetType().Name + "][" + e.Message + "]", "Can't Write Log to File");
 			}
 
 			InitComboBox();
@@ -88,7 +88,7 @@ namespace EvnoTra.Utils
 						}
 						catch (Exception e)
 						{
-							WriteLogError("ViewLogs.InitComboBox Exception [" + e.InnerException.GetType().Name + "][Label Index" + c.ToString() + "]", "Error initialising Log ComboBox");
+							WriteLogError("ViewLogs.InitComboBox Exception [" + (e.InnerException ?? e).GetType().Name + "][Label Index" + c.ToString() + "]", "Error initialising Log ComboBox");
 						}
 					}
 				}
@@ -121,7 +121,7 @@ namespace EvnoTra.Utils
 				}
 				catch(Exception e)
 				{
-					WriteLogError("ViewLogs.WriteLog Exception: [" + e.InnerException.GetType().Name + "][" + e.Message + "]", "Error writing to Log file");
+					WriteLogError("ViewLogs.WriteLog Exception: [" + (e.InnerException ?? e).GetType().Name + "][" + e.Message + "]", "Error writing to Log file");
 					err = true;
 				}
 			}
@@ -197,7 +197,7 @@ namespace EvnoTra.Utils
 						}
 						catch (Exception e)
 						{
-							WriteLogError("ViewLogs.WriteLog Exception: [ " + e.InnerException.GetType().Name + "][" + e.Message + "]", "Error displaying Log");
+							WriteLogError("ViewLogs.WriteLog Exception: [ " + (e.InnerException ?? e).GetType().Name + "][" + e.Message + "]", "Error displaying Log");
 							err = true;
 						}
 

@@ -45,7 +45,7 @@ namespace EvnoTra.Utils
                     {
                         ManualData data = new ManualData();
                         data.FullName = f.FullName;
-                        data.DisplayName = f.Name;
+                        data.DisplayName = getDisplayName(f.Name);
                         list.Add(data);
                     }
                 }

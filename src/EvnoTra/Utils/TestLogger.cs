@@ -64,7 +64,7 @@ namespace EvnoTra.Utils
             {
                 // From the finalizer (disposing false) the stream is left alone, since it may
                 // already have been finalized. Only the stream is released here, never the form.
-                if (disposing)
+                if (disposing && iostream != null)
                 {
                     iostream.Dispose();
                 }

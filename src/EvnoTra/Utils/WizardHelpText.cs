@@ -122,6 +122,22 @@ namespace EvnoTra.Utils
                                 case "UpdateWizardCantStop":
                                     e_updatecantstop = data;
                                     break;
+
+                                case "UpdateWizardSame":
+                                    e_updatesame = data;
+                                    break;
+
+                                case "UpdateWizardOlder":
+                                    e_updateolder = data;
+                                    break;
+
+                                case "UpdateWizardNewerHardware":
+                                    e_updatenewerhardware = data;
+                                    break;
+
+                                case "UpdateWizardOlderHardware":
+                                    e_updateolderhardware = data;
+                                    break;
                             }
                         }
                     }
