@@ -87,6 +87,36 @@ namespace WelroTo.Tests
             }
         }
 
+        /// <summary>
+        /// The line count is checked once the upload has begun: the wizard reports the error and
+        /// the program carries on, with no exception report.
+        /// </summary>
+        [Fact]
+        public void AFileShorterThanTheManifestSaysStopsTheUploadWithAnError()
+        {
+            string manifest = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lib/DspUpdate/New/manifest.txt");
+            string text = File.ReadAllText(manifest);
+            File.WriteAllText(manifest, text.Replace("presets_1300.txt 9", "presets_1300.txt 99"));
+            try
+            {
+                using (Rig rig = new Rig("--revision 1.290"))
+                {
+                    Form wizard = OpenAndNext(rig);
+                    Rig.Press(wizard, "Upload");
+                    Rig.WaitFor(() => Text(wizard, "warningGroupBox") == "Update Error");
+                    Rig.WaitFor(() => rig.Ui(() => rig.Get<Button>("connect_btn").Text == "Connect"));
+                    Thread.Sleep(2000);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "MessageBoxForm");
+                    Rig.Press(wizard, "Close");
+                    Rig.WaitFor(() => !wizard.Visible);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(manifest, text);
+            }
+        }
+
         [Fact]
         public void AMissingUpdateFileStopsTheWizardAtTheStart()
         {

@@ -56,12 +56,12 @@ namespace EvnoTra.Controls
 
         public BarsControl(MainForm form, string name)
         {
+            InitializeComponent();
             this.form = form;
             this.Name = name;
 			meter_error = new MeterError(form, this.Name);
             // Both pointers start at the same place, so the first reading sets the peak directly.
             lower_ptr = upper_ptr = this.Height;
-            InitializeComponent();
         }
 		public void CloseError(){
 			meter_error.Dispose();
@@ -174,8 +174,8 @@ namespace EvnoTra.Controls
 
         /// <summary>
         /// While connected, the background is not erased, because OnPaint repaints the whole clip.
-        /// Skipping the erase avoids flicker. A zero-sized clip returns early because Bitmap cannot
-        /// be created with a zero width or height.
+        /// Skipping the erase avoids flicker. A zero-sized clip has nothing to paint and returns
+        /// early. The bitmap has the control's size, so the clip is filled where it lies.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
@@ -183,7 +183,7 @@ namespace EvnoTra.Controls
             {
                 if (e.ClipRectangle.Height == 0 || e.ClipRectangle.Width == 0)
                     return;
-                Bitmap doubleBit = new Bitmap(e.ClipRectangle.Width, e.ClipRectangle.Height);
+                Bitmap doubleBit = new Bitmap(this.Width, this.Height);
                 Graphics tmpGraph = Graphics.FromImage(doubleBit);
                 tmpGraph.FillRectangle(b_brush, e.ClipRectangle);
                 e.Graphics.DrawImageUnscaled(doubleBit, 0, 0);
@@ -193,7 +193,7 @@ namespace EvnoTra.Controls
         }		
         protected override void OnPaint(PaintEventArgs e)
         {
-            // The same zero-size guard applies here, for the same Bitmap reason.
+            // The same zero-size guard applies here.
             if (e.ClipRectangle.Height != 0 && e.ClipRectangle.Width != 0)
             {
                 base.OnPaint(e);
@@ -211,7 +211,7 @@ namespace EvnoTra.Controls
 
         private void DrawInOutBars(PaintEventArgs e)
         {
-            Bitmap doubleBit = new Bitmap(e.ClipRectangle.Width, e.ClipRectangle.Height);
+            Bitmap doubleBit = new Bitmap(this.Width, this.Height);
             Graphics tmpGraph = Graphics.FromImage(doubleBit);
 	
             tmpGraph.FillRectangle(b_brush, e.ClipRectangle);
@@ -287,7 +287,7 @@ namespace EvnoTra.Controls
 
         private void DrawAgcBars(PaintEventArgs e)
         {
-            Bitmap doubleBit = new Bitmap(e.ClipRectangle.Width, e.ClipRectangle.Height);
+            Bitmap doubleBit = new Bitmap(this.Width, this.Height);
             Graphics tmpGraph = Graphics.FromImage(doubleBit);
             tmpGraph.FillRectangle(b_brush, e.ClipRectangle);
 
@@ -382,7 +382,7 @@ namespace EvnoTra.Controls
 
         private void DrawCompBars(PaintEventArgs e)
         {
-            Bitmap doubleBit = new Bitmap(e.ClipRectangle.Width, e.ClipRectangle.Height);
+            Bitmap doubleBit = new Bitmap(this.Width, this.Height);
             Graphics tmpGraph = Graphics.FromImage(doubleBit);
             tmpGraph.FillRectangle(b_brush, e.ClipRectangle);
 
@@ -451,7 +451,7 @@ namespace EvnoTra.Controls
 
         private void DrawLimitBars(PaintEventArgs e)
         {
-            Bitmap doubleBit = new Bitmap(e.ClipRectangle.Width, e.ClipRectangle.Height);
+            Bitmap doubleBit = new Bitmap(this.Width, this.Height);
             Graphics tmpGraph = Graphics.FromImage(doubleBit);
             tmpGraph.FillRectangle(b_brush, e.ClipRectangle);
 

@@ -40,7 +40,8 @@ namespace EvnoTra.Controls
 
 		private System.Collections.ArrayList meterbar_list = new System.Collections.ArrayList();
 
-		private string gated = String.Empty;
+		// Nothing is gated until the first 15-field line gives the flags.
+		private string gated = "----";
 
 		public BarsUpdate(Panel inputLeftPanel, Panel inputRightPanel,
 							Panel outputLeftPanel, Panel outputRightPanel,

@@ -321,7 +321,10 @@ namespace EvnoTra.Controls
             if (!m.Disposing && !m.IsDisposed)
             {
                 if (m.ShowDialog() != DialogResult.OK)
+                {
+                    m.Dispose();
                     return Pause = false;
+                }
                 else
                     m.Dispose();
             }
@@ -334,7 +337,7 @@ namespace EvnoTra.Controls
 
         /// <summary>
         /// The form cannot close while the update thread is alive. The user has to use the
-        /// in-progress Cancel path instead.
+        /// in-progress Cancel path instead. Otherwise the stream is released as it closes.
         /// </summary>
         private void UpdateWizard_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -356,6 +359,8 @@ namespace EvnoTra.Controls
                 else
                     _form.blanketErrorReport("DspUpdateWizard.UpdateWizard_FormClosing Exception: Error loading MessageForm", ErrorType.StatusLog);
             }
+            else
+                KillStream();
         }
         #endregion
 
@@ -549,6 +554,8 @@ namespace EvnoTra.Controls
             catch (Exception ex)
             {
                 Invoke(_updateThreadError, "UpdateDsp.Run [" + ex.GetType().Name + "][" + ex.Message + "] Dsp Update [SetNumLinesForDspUpdate] Aborted");
+                // The error handler has closed the stream and the coms, so nothing more is sent.
+                return;
             }
 
             // Presets are skipped when the manifest had no presets entry and LoadManifest stored
@@ -956,6 +963,9 @@ namespace EvnoTra.Controls
             {
                 components.Dispose();
             }
+            // A wizard closed at its start still holds the stream.
+            if (disposing)
+                KillStream();
             base.Dispose(disposing);
         }
 

@@ -52,6 +52,7 @@ namespace EvnoTra.Controls
         private LabelTypes labelType;
 
         private PrivateFont pfont;
+        private Font font;
 
         private string[] highpassLabels = new string[] { "3", "25", "45", "70", "110" };
         private string[] captureRangeLabels = new string[] { "Min", "Norm", "Max" };
@@ -85,14 +86,15 @@ namespace EvnoTra.Controls
         #region Overrides
 
         /// <summary>
-        /// Built on every read from PrivateFont. If that returns null, the failure is logged and
-        /// system Verdana at 7 points is used. Whatever is assigned to Font, this getter returns
-        /// one of these two fonts.
+        /// Built on the first read from PrivateFont and kept. If that returns null, the failure is
+        /// logged and system Verdana at 7 points is used. Whatever is assigned to Font, this getter
+        /// returns one of these two fonts.
         /// </summary>
         public override Font Font
         {
             get {
-                Font font = null;
+                if (font != null)
+                    return font;
                 font = pfont.Verdana(7);
                 if (font == null)
                 {
@@ -414,7 +416,7 @@ namespace EvnoTra.Controls
 
                     // The tick line covers the bottom 5 pixels of the control and is drawn on
                     // every tick, labelled or not.
-                    e.Graphics.DrawLine(new Pen(Color.DarkSlateGray, 1), (float)(Math.Round(xPos) + 13), (float)(this.Height - 5), (float)(Math.Round(xPos) + 13), (float)this.Height);
+                    e.Graphics.DrawLine(Pens.DarkSlateGray, (float)(Math.Round(xPos) + 13), (float)(this.Height - 5), (float)(Math.Round(xPos) + 13), (float)this.Height);
 
                     // Position and value advance together, so tick i sits at XPositionFirst + i *
                     // increment.

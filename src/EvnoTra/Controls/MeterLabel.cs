@@ -25,6 +25,7 @@ namespace EvnoTra.Controls
         private string[] compressorLabels = { "+6", "+4", "+2", "+1", "0", "-1", "-2", "-4", "-6", "-9" };
 
         private PrivateFont pfont;
+        private Font rfont;
         private MeterLabelTypes meterType;
         private System.ComponentModel.IContainer components;
 
@@ -40,9 +41,10 @@ namespace EvnoTra.Controls
         {
             get
             {
-                Font rfont = null;
-                // Each read builds a font. If the private font is unavailable, the installed
-                // Verdana at 7 points is used, and the miss is logged on every read.
+                if (rfont != null)
+                    return rfont;
+                // The first read builds the font, which is kept. If the private font is
+                // unavailable, the installed Verdana at 7 points is used, and the miss is logged.
                 rfont = pfont.Verdana(7);
                 if (rfont == null)
                 {

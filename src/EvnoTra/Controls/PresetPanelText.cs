@@ -19,6 +19,7 @@ namespace EvnoTra.Controls
         private ArrayList alist = new ArrayList();
         private String error = String.Empty;
         private PrivateFont pfont;
+        private Font font;
 
         #endregion
 
@@ -116,14 +117,15 @@ namespace EvnoTra.Controls
         }
 
         /// <summary>
-        /// Each read asks PrivateFont for Verdana 7. It falls back to the installed Verdana 7 when
-        /// that returns null.
+        /// The first read asks PrivateFont for Verdana 7, and the font is kept. It falls back to the
+        /// installed Verdana 7 when that returns null.
         /// </summary>
         public override System.Drawing.Font Font
         {
             get
             {
-                Font font = null;
+                if (font != null)
+                    return font;
                 font = pfont.Verdana(7);
                 if (font == null)
                 {
@@ -230,7 +232,7 @@ namespace EvnoTra.Controls
 
             Rectangle rect = new Rectangle(0, 0, rectWidth, rectHeight);
 
-            g.DrawRectangle(new Pen(Color.DimGray, 1), rect);
+            g.DrawRectangle(Pens.DimGray, rect);
 
             int num_params = list.Count;
 
@@ -239,12 +241,12 @@ namespace EvnoTra.Controls
 
             for (int i = 0; i < num_params; i++)
             {
-                g.DrawLine(new Pen(Color.DimGray, 1), ln_col, ln_height, rectWidth, ln_height);
+                g.DrawLine(Pens.DimGray, ln_col, ln_height, rectWidth, ln_height);
                 ln_height += colHeight;
             }
 
             // Column divider at 108/2+3 = 57, running from below the header to the bottom edge.
-            g.DrawLine(new Pen(Color.DimGray, 1), (rectWidth / 2) + 3, headerHeight, (rectWidth / 2) + 3, rectHeight);
+            g.DrawLine(Pens.DimGray, (rectWidth / 2) + 3, headerHeight, (rectWidth / 2) + 3, rectHeight);
 
             SizeF headerSize = new SizeF();
 
@@ -288,6 +290,7 @@ namespace EvnoTra.Controls
             // Disposes of the GDI+ graphics resources.
             g.Dispose();
             bitmap.Dispose();
+            headerFont.Dispose();
         }
         #endregion
 

@@ -32,6 +32,7 @@ namespace EvnoTra.Controls
                     req_action.Dispose();
                     return true;
                 }
+                req_action.Dispose();
             }
             else
             {
@@ -51,6 +52,7 @@ namespace EvnoTra.Controls
                     req_action.Dispose();
                     return true;
                 }
+                req_action.Dispose();
             }
             else
             {

@@ -18,6 +18,7 @@ namespace EvnoTra.Controls
         
         /***** FIELDS *****/
         PrivateFont pfont;
+        Font f;
         LabelTypes labelType = LabelTypes.Numbered;
         TickTypes tickType;
         /// <summary>
@@ -42,11 +43,12 @@ namespace EvnoTra.Controls
         public override Font Font
         {
             // Always the bundled Verdana at 7 pt, or the installed Verdana if the private font
-            // fails to load. Any Font assigned to the control is not used here, and a new Font is
-            // built on every read.
+            // fails to load. Any Font assigned to the control is not used here, and the Font is
+            // built on the first read and kept.
             get
             {
-                Font f = null;
+                if (f != null)
+                    return f;
                 f = pfont.Verdana(7);
                 if (f == null)
                 {
@@ -245,7 +247,7 @@ namespace EvnoTra.Controls
                         }
                         e.Graphics.DrawString(text, Font, System.Drawing.Brushes.DarkSlateGray, xPos, (int)Math.Round(yPos));
                     }
-                    e.Graphics.DrawLine(new Pen(Color.DarkSlateGray, 1.0f), this.Width - 5, (float)yPos + 6, this.Width, (float)yPos + 6); // this.Width - 5 mod to right align horizontal ticks us vertical ticks
+                    e.Graphics.DrawLine(Pens.DarkSlateGray, this.Width - 5, (float)yPos + 6, this.Width, (float)yPos + 6); // this.Width - 5 mod to right align horizontal ticks us vertical ticks
 
                     yPos += yInc;
                     max -= inc;
