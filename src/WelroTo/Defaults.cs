@@ -58,10 +58,11 @@ namespace WelroTo
             try
             {
                 // read from file
-                IOStreamController stream = new ComsDefaultsStream();
-                stream.Open("\\Defaults.def");
-                read = stream.Read();
-                stream.Dispose();
+                using (IOStreamController stream = new ComsDefaultsStream())
+                {
+                    stream.Open("\\Defaults.def");
+                    read = stream.Read();
+                }
             }
             catch (Exception ex)
             {
@@ -131,6 +132,8 @@ namespace WelroTo
                 }
             }
 
+            // The skin state follows the file whichever setting is read first.
+            this.orig_skin = (this.isskinned = this.ApplySkin.Equals("True"));
             this.DefaultsRead = true;
         }
         #endregion
@@ -142,12 +145,13 @@ namespace WelroTo
             try
             {
                 // Initialise default string
-                IOStreamController stream = new ComsDefaultsStream();
-                stream.Open("\\Defaults.def");
-                stream.Write("//-- Defaults.def file. Do Not Edit --//\r\n\r\nComPort: "
-                    + portname + "\r\nMode: " + GetMode() + "\r\nMeterSpeed: " + GetMeterSpeed()
-                    + "\r\nApplySkin: " + applyskin);
-                stream.Dispose();
+                using (IOStreamController stream = new ComsDefaultsStream())
+                {
+                    stream.Open("\\Defaults.def");
+                    stream.Write("//-- Defaults.def file. Do Not Edit --//\r\n\r\nComPort: "
+                        + portname + "\r\nMode: " + GetMode() + "\r\nMeterSpeed: " + GetMeterSpeed()
+                        + "\r\nApplySkin: " + applyskin);
+                }
             }
             catch (Exception ex)
             {

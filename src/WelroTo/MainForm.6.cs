@@ -105,9 +105,8 @@ namespace WelroTo
 			try {
 				list = coms.ComsList;
 			} catch (Exception error) {
-				// This message reads InnerException, so an exception thrown by ComsList with no
-				// inner exception raises a second exception here that this method does not catch.
-				string err = "ComPortScan Exception [" + error.InnerException.GetType().Name + "][" + error.Message + "]";
+				// An exception with no inner exception is named by its own type.
+				string err = "ComPortScan Exception [" + (error.InnerException ?? error).GetType().Name + "][" + error.Message + "]";
 				BlanketErrorReport(err, ErrorType.StatusLog);
 				list.Clear();
 			}
@@ -846,11 +845,12 @@ namespace WelroTo
 
 		private bool ComsCountdown()
 		{
-			ComsTimoutForm timeout = new ComsTimoutForm();
-			if (timeout.ShowDialog() == DialogResult.OK) {
-				return true;
-			} else {
-				return false;
+			using (ComsTimoutForm timeout = new ComsTimoutForm()) {
+				if (timeout.ShowDialog() == DialogResult.OK) {
+					return true;
+				} else {
+					return false;
+				}
 			}
 		}
 
