@@ -240,20 +240,16 @@ namespace EvnoTra.Connections
                 {
                     sp.Close();
                 }
-
-                // The timer is released even if the port was already closed.
-                if (timer_ref != null)
-                {
-                    timer_ref.Dispose();
-                    timer_ref = null;
-                }
             }
             catch (System.Exception e)
             {
-                // Released too when closing the port throws.
-                StopTimer();
                 throw new MasterException("SerialComs.Close", e);
-            }	
+            }
+            finally
+            {
+                // The timer is released even if the port was already closed, or closing it threw.
+                StopTimer();
+            }
         }
 
         #endregion
