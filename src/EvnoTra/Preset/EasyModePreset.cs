@@ -179,8 +179,7 @@ namespace EvnoTra.Preset
 				for (int i = 0; i < preset.ItemList.Length; i++)
 					if (preset.ItemList[i] != null)
 					{
-						PresetItem item = new PresetItem (preset.ItemList[i]);
-						ItemList[i] = item;
+						ItemList[i] = new PresetItem (preset.ItemList[i]);
 					}
 			} // end Create
 
@@ -260,7 +259,7 @@ namespace EvnoTra.Preset
 					correction_speed = agca_items[index_agca_agcr_agcmode].Id.ToString ();
 					loudness = wbsa_items[index_wbsa_wbsr_wbdrive].Id.ToString ();
 					
-					foreach (PresetItem pi in (IEnumerable)pf)
+					foreach (PresetItem pi in pf)
 						switch (pi.Param)
 						{
 							case "agcag": if (!this.CompareDecimalStrings (pi.Value, this.GetItem (pi.Id).Value)) return false; else break;
@@ -557,8 +556,7 @@ namespace EvnoTra.Preset
 				for (int i = 0; i < this.ItemList.Length; i++)
 					if (ItemList[i] != null)
 					{
-						PresetItem p = new PresetItem (this.ItemList[i].Param, this.ItemList[i].Value, this.ItemList[i].Id);
-						yield return p;
+						yield return new PresetItem (this.ItemList[i].Param, this.ItemList[i].Value, this.ItemList[i].Id);
 					}               
 			}
 			

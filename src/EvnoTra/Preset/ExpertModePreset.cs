@@ -293,8 +293,7 @@ namespace EvnoTra.Preset
 			{
 				if (this.ItemList[i] != null)
 				{
-					PresetItem p = new PresetItem(this.ItemList[i].Param, this.ItemList[i].Value, this.ItemList[i].Id);
-					yield return p;
+					yield return new PresetItem(this.ItemList[i].Param, this.ItemList[i].Value, this.ItemList[i].Id);
 				}
 			}
 		}

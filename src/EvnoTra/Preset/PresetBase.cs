@@ -349,10 +349,9 @@ namespace EvnoTra.Preset
 		/// </summary>
 		public string FormatLogBase()
 		{
-			string logval = string.Empty;
 			// Includes every parameter except capture_range, correction, correction_speed and
 			// loudness.
-			logval = "Copying Closing Preset \r\n" + "[===== AGC =====]\r\n" + "agca: " + agca + "\r\n" + 
+			return "Copying Closing Preset \r\n" + "[===== AGC =====]\r\n" + "agca: " + agca + "\r\n" + 
 				"agcag: " + agcag + "\r\n" + "agcr: " + agcr + "\r\n" + "agcrg: " + agcrg + "\r\n" + 
 				"agcgate: " + agcgate + "\r\n" + "agcmaxg: " + agcmaxg + "\r\n" + "agcmode: " + agcmode + "\r\n" + 
 				"agcpslop: " + agcpslop + "\r\n" + "agcnslop: " + agcnslop + "\r\n" + 
@@ -368,8 +367,6 @@ namespace EvnoTra.Preset
 				"[===== Preemphasis =====]\r\n" + "preemp: " + preemp + "\r\n" + "t50us: " + t50us + "\r\n" + 
 				"[===== Output =====]\r\n" + "halfout: " + halfout + "\r\n" + "alogout: " + alogout + "\r\n" + //Output //
 				"aesout: " + aesout;
-
-			return logval;
 		}
 
 		/// <summary>

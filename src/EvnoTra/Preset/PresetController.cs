@@ -942,8 +942,7 @@ namespace EvnoTra.Preset
                             Match trim_test = trim_regex.Match(match);
                             if (trim_test.Success == true)
                             {
-                                int index = trim_test.Index;
-                                match = match.Remove(index);
+                                match = match.Remove(trim_test.Index);
                             }
                             else match = match.Remove(9);
 

@@ -30,9 +30,7 @@ namespace EvnoTra.Preset
 				{
 					stream.Open("\\EasyMode.def");
 
-					string default_file = stream.Read();
-
-					return default_file;
+					return stream.Read();
 				}
 			} 
 			catch (Exception e) 

@@ -38,8 +38,7 @@ namespace EvnoTra.Utils
                 if (!string.IsNullOrEmpty(logText))
                 {
                     // Stored text uses bare \n; Windows text boxes need \r\n to break lines.
-                    string returnString = logText.Replace("\n", "\r\n");
-                    return returnString;
+                    return logText.Replace("\n", "\r\n");
                 }
                 else return logText;
             }

@@ -53,8 +53,7 @@ namespace EvnoTra.Utils
 
 				// The old file content is passed through LogAudit and its LogText is written back
 				// before the file is locked for the session.
-				string temp = io_stream.Read();
-				auditLog.Audit(temp);
+				auditLog.Audit(io_stream.Read());
 
 				io_stream.Write(auditLog.LogText + "\r\n");
 				io_stream.Lock();

@@ -57,7 +57,7 @@ namespace EvnoTra.Utils
                 // Only the first family is used, and it must offer the Regular style.
                 if (pfc.Families.Length > 0 && pfc.Families[0].IsStyleAvailable(FontStyle.Regular))
                 {
-                    return new Font(pfc.Families[0], (float)size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                    return new Font(pfc.Families[0], size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
                 }
                 else
                 {
