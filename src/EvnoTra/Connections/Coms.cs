@@ -1754,13 +1754,8 @@ namespace EvnoTra.Connections
 					}
 					catch(Exception e)
 					{
-						string[] tokens = 
-                			new string[5] {	"Coms.Run "
-									+ "Exception" + " [",
-                    						(e.InnerException ?? e).GetType().Name, 
-							"][", e.Message, "]"};
-
-                				err_string = String.Concat(tokens);
+						err_string = "Coms.Run Exception [" + (e.InnerException ?? e).GetType().Name +
+							"][" + e.Message + "]";
 						stop_bars_thread.Set();
 					}
 				} while ( ! stop_bars_thread.WaitOne(0, true) );
@@ -1855,7 +1850,7 @@ namespace EvnoTra.Connections
         /// </summary>
         private string MakePermanent()
         {
-                string retvalue = String.Empty, buffer;
+                string retvalue = String.Empty;
                 string [] tokens;
 
                 try 
@@ -1877,11 +1872,9 @@ namespace EvnoTra.Connections
                 	// must cleanup the response
                 	// at command tokens must begin at a new line
                 	// other commands must be on one line
-                	buffer = retvalue;
-
                 	// Splits on every line ending and on the line-separator marker. For example
                 	// "prewrite 0 x\r\nA/xdone" becomes "prewrite 0 x\r\n" + "done ".
-                	tokens = buffer.Split(new string[] { "\r\n", "\r", "\n", "A/x" }, 
+                	tokens = retvalue.Split(new string[] { "\r\n", "\r", "\n", "A/x" }, 
                         	                StringSplitOptions.RemoveEmptyEntries);
 
                 	retvalue = String.Empty;
@@ -1916,11 +1909,7 @@ namespace EvnoTra.Connections
         /// </summary>
         private void ConnectMessage(string message, MasterException mx)
         {
-                string [] tokens = 
-                    new string [6] {message, " [",
-                    			mx.InnerException.GetType().Name, 
-                                        "][", mx.Message, "]"};
-                ConnectClose(String.Concat(tokens));
+                ConnectClose(message + " [" + mx.InnerException.GetType().Name + "][" + mx.Message + "]");
         }
 
         private void ConnectMessage(string message, Exception ex)
