@@ -37,7 +37,7 @@ namespace EvnoTra.Connections
         /// Event handler to catch timeout event.
         /// </summary>
         /// <param name="e"></param>
-        protected virtual void OnChanged(EventArgs e)
+        protected virtual void OnTimoutFired(EventArgs e)
         {
             if (TimoutFired != null)
                 TimoutFired(this, e);
@@ -51,7 +51,7 @@ namespace EvnoTra.Connections
         {
             // System.Threading.Timer calls back on a thread-pool thread, so TimoutFired handlers
             // run off the UI thread.
-            OnChanged(EventArgs.Empty);
+            OnTimoutFired(EventArgs.Empty);
         }
 
         /// <summary>
@@ -202,7 +202,6 @@ namespace EvnoTra.Connections
             // Every command is terminated by a carriage return.
             message = message + "\r";
 
-            System.Text.Encoding ascii = new System.Text.ASCIIEncoding();
             char[] temp = message.ToCharArray();
 
             try
