@@ -445,7 +445,7 @@ namespace EvnoTra.Controls
                 v_rect.X = 0;
                 v_rect.Y = mid_pt - base_px;
                 v_rect.Width = this.Width;
-                v_rect.Height = (int)base_px + 4;
+                v_rect.Height = base_px + 4;
             }
         }
 

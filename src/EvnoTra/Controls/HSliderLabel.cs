@@ -411,12 +411,12 @@ namespace EvnoTra.Controls
 
                         // xPos is rounded to a whole pixel before the offset is added, so
                         // accumulated fractional steps do not blur the text.
-                        e.Graphics.DrawString(tLabel, Font, Brushes.DarkSlateGray, (float)((int)(Math.Round(xPos) + xOffset)), (float)this.yPosAll);
+                        e.Graphics.DrawString(tLabel, Font, Brushes.DarkSlateGray, (int)(Math.Round(xPos) + xOffset), this.yPosAll);
                     }
 
                     // The tick line covers the bottom 5 pixels of the control and is drawn on
                     // every tick, labelled or not.
-                    e.Graphics.DrawLine(Pens.DarkSlateGray, (float)(Math.Round(xPos) + 13), (float)(this.Height - 5), (float)(Math.Round(xPos) + 13), (float)this.Height);
+                    e.Graphics.DrawLine(Pens.DarkSlateGray, (float)(Math.Round(xPos) + 13), this.Height - 5, (float)(Math.Round(xPos) + 13), this.Height);
 
                     // Position and value advance together, so tick i sits at XPositionFirst + i *
                     // increment.

@@ -124,7 +124,7 @@ namespace EvnoTra.Controls.Utils
             // single warning is summarised about 1.1 s later.
             tick = new Timer(new TimerCallback(TickEvent), null, 100, tick_frequency);
             // Invoke blocks this thread until the form's UI thread has logged the entry.
-            form.Invoke((WelroTo.MainForm.BlanketErrorDelegate)form.blanketErrorReport,
+            form.Invoke(form.blanketErrorReport,
                 "Meter Warning [double.parse(" + value + ")] at " + name + " [error ignored]",
                 ErrorType.StatusLog);
         }
@@ -143,7 +143,7 @@ namespace EvnoTra.Controls.Utils
                 }
 
 
-                form.Invoke((WelroTo.MainForm.BlanketErrorDelegate)form.blanketErrorReport,
+                form.Invoke(form.blanketErrorReport,
                     "Meter Warning [double.parse(" + value + ")] error count := "
                     + counter.ToString() + " at " + name + " [error ignored]",
                     ErrorType.StatusLog);

@@ -150,7 +150,7 @@ namespace EvnoTra.Controls.Utils
             if (!coms.AutoSet(set_param))
             {
                 this.trackbar.Value = (int)
-                    Math.Round(this.lastvalue * (decimal)divisor, 0);
+                    Math.Round(this.lastvalue * divisor, 0);
 
                 this.textbox.Text =
                     lastvalue.ToString("N2",invarient) + suffix;
@@ -177,7 +177,7 @@ namespace EvnoTra.Controls.Utils
 
                 // Range is checked on the scaled value before rounding. For example, with divisor
                 // 10, typing 5.56 checks 55.6, sets the trackbar to 56 and sends 5.56.
-                divisor_key_val = key_val * (decimal)divisor;
+                divisor_key_val = key_val * divisor;
                 trackbar_set = (int)Math.Round(divisor_key_val, 0);
             }
             catch (Exception)
