@@ -14,7 +14,7 @@ using EvnoTra.Connections;
 namespace EvnoTra.Controls
 {
     /// <summary>
-    /// Implements a form dervied from <see cref="T:System.Windows.Forms.Form"/> that provides
+    /// Implements a form dervied from <see cref="Form"/> that provides
     /// a wizard UI for the updating of the DSP software and factory presets.
     /// </summary>
     internal class DspUpdateWizard : Form
@@ -262,7 +262,7 @@ namespace EvnoTra.Controls
         private void SetForContinue(string text)
         {
             // The plain Text below replaces the RTF intro, so the font is set here explicitly.
-            warningRichTextBox.Font = new Font("Microsoft Sans Serif", 9, FontStyle.Regular, GraphicsUnit.Point, ((0)));
+            warningRichTextBox.Font = new Font("Microsoft Sans Serif", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             warningRichTextBox.Text = text;
             updateFormPictureBox.Image = SystemIcons.Warning.ToBitmap();
             updateNextButton.Text = "Upload";
@@ -870,11 +870,11 @@ namespace EvnoTra.Controls
             // special case factory presets may come as empty
             if (string.IsNullOrEmpty(uploadFiles[1].FileName))
             {
-                uploadFiles[1].FileName = "empty";
+                uploadFiles[1].FileName = Empty;
                 uploadFiles[1].NumberAsDouble = 0;
             }
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < uploadFiles.Length; i++)
             {
                 if (string.IsNullOrEmpty(uploadFiles[i].FileName))
                     throw new ArgumentException("The manifest file element [" + i + "].FileName was not loaded");
@@ -884,7 +884,7 @@ namespace EvnoTra.Controls
             }
 
             // check whether files in upload list exist
-            for (int i = 1; i < 5; i++)
+            for (int i = 1; i < uploadFiles.Length; i++)
             {
                 if (!uploadFiles[i].FileName.Equals(Empty) && !File.Exists(_ioStream.FolderPath() + "\\" + uploadFiles[i].FileName))
                     throw new FileNotFoundException("The file " + uploadFiles[i].FileName + " does not exist");
@@ -925,7 +925,7 @@ namespace EvnoTra.Controls
             int n = 0;
 
             // The Empty marker contributes zero lines.
-            if (!fileName.Equals("empty"))
+            if (!fileName.Equals(Empty))
             {
                 _ioStream.Open("\\" + fileName);
                 n = _ioStream.LineCount();
@@ -942,7 +942,7 @@ namespace EvnoTra.Controls
         /// </summary>
         private double DoubleParse(string s)
         {
-            return double.Parse(s, global::System.Globalization.NumberFormatInfo.InvariantInfo);
+            return double.Parse(s, System.Globalization.NumberFormatInfo.InvariantInfo);
         }
         #endregion
 
