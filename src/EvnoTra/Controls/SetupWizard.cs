@@ -455,7 +455,7 @@ namespace EvnoTra.Controls
 		private void wizardLoginTextBox_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e) 
 		{		
 			// hitting "Enter" is equal to hitting the okButton.
-			if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Return ) 
+			if (e.KeyCode == System.Windows.Forms.Keys.Return) 
 			{
 				CheckLogin(Login());
 			}
