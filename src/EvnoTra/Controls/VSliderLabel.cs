@@ -18,7 +18,7 @@ namespace EvnoTra.Controls
         
         /***** FIELDS *****/
         PrivateFont pfont;
-        Font f;
+        Font font;
         LabelTypes labelType = LabelTypes.Numbered;
         TickTypes tickType;
         /// <summary>
@@ -47,15 +47,15 @@ namespace EvnoTra.Controls
             // built on the first read and kept.
             get
             {
-                if (f != null)
-                    return f;
-                f = pfont.Verdana(7);
-                if (f == null)
+                if (font != null)
+                    return font;
+                font = pfont.Verdana(7);
+                if (font == null)
                 {
                     FontLog.Instance.Write("COULD NOT LOAD FONT [" + pfont.GetFontName() + "] [HSliderLabel]");
-                    f = new Font("Verdana", 7.0f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                    font = new Font("Verdana", 7.0f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
                 }
-                return f;
+                return font;
             }
         }
 
