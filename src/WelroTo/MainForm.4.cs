@@ -561,8 +561,8 @@ namespace WelroTo
             this.wblimTrackBar.Scroll += new System.EventHandler(this.wblimTrackBar_Scroll);
             this.wblimTrackBar.MouseUp += new MouseEventHandler(this.wblimTrackBar_MouseUp);
             this.wblimTextBox.KeyDown += new KeyEventHandler(this.wblimTextBox_KeyDown);
-            // The threshold starts at -300 with a scale of 10, the widest negative range in this
-            // file. The designer Minimum must allow that many steps below zero.
+            // The threshold starts at -300 with a scale of 10. The designer Minimum must allow that
+            // many steps below zero.
             this.wblimDecimalUpdate = new EvnoTra.Controls.Utils.UpdateDecimalSlider(
                 this, this.coms, this.wblimTrackBar, this.wblimTextBox, -300, this.wblimTrackBar.Maximum, 10, "wblim", "dB");
 

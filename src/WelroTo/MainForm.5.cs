@@ -49,10 +49,10 @@ namespace WelroTo
             // A minimum of 50 with divisor 1000 gives a floor of 0.05 s for platform attack.
             wbsaDecimalUpdate = new UpdateDecimalSlider(this, coms, wbsaTrackBar, wbsaTextBox, 50, wbsaTrackBar.Maximum, 1000, "wbsa", "s");
             // Tool tips
-            ToolTip wbfsTip = master_tooltip.StandardTip();
-            wbfsTip.SetToolTip(wbsaTrackBar, "Set Limiter Wideband Platform Attack (seconds)");
-            ToolTip wbfsTipEditor = master_tooltip.StandardTip();
-            wbfsTipEditor.SetToolTip(wbsaTextBox, "Fine tune Limiter Wideband Platform Attack (seconds) - press enter to evaluate");
+            ToolTip wbsaTip = master_tooltip.StandardTip();
+            wbsaTip.SetToolTip(wbsaTrackBar, "Set Limiter Wideband Platform Attack (seconds)");
+            ToolTip wbsaTipEditor = master_tooltip.StandardTip();
+            wbsaTipEditor.SetToolTip(wbsaTextBox, "Fine tune Limiter Wideband Platform Attack (seconds) - press enter to evaluate");
             // Event handlers
             wbsrTrackBar.Scroll += new EventHandler(this.wbsrTrackBar_Scroll);
             wbsrTrackBar.MouseUp += new MouseEventHandler(this.wbsrTrackBar_MouseUp);
@@ -623,7 +623,7 @@ namespace WelroTo
 
             UpdateStatus("Logged-in");
             // Undo is enabled only when the undo stack already holds entries. UpdateLogout always
-            // disables it, so this is the only place in this file that turns it back on.
+            // disables it.
             if (this.p_control.UndoStackSize() > 0)
             {
                 this.undoButton.Enabled = true;

@@ -139,16 +139,16 @@ namespace WelroTo
         /// <summary>
         /// The designer declares factoryPresetButton0 through factoryPresetButton9, which is ten
         /// buttons. It also declares five custom preset radio buttons, each paired with a text box
-        /// of the same number. These arrays are not filled in this part of the class, so their
-        /// order must keep each radio button at the same index as its text box.
+        /// of the same number. InitStartup fills these arrays, and their order must keep each
+        /// radio button at the same index as its text box.
         /// </summary>
         private Button[] factory_preset_buttons;
         private RadioButton[] custom_preset_buttons;
         private TextBox[] custom_preset_textboxes;
 
         /// <summary>
-        /// This field is declared here but assigned elsewhere. Code that reaches it before
-        /// assignment sees null.
+        /// This field is assigned in the constructor. Code that reaches it before assignment sees
+        /// null.
         /// </summary>
         private Coms coms;
         private LogView view_log;
@@ -306,8 +306,7 @@ namespace WelroTo
         private Label presetNameLabel;
         /// <summary>
         /// The AGC mode group has five buttons in total: Off, Low, Mid, High, plus this Norm
-        /// button, which is declared apart from the other four. Any code that walks the group has
-        /// to include it.
+        /// button. Any code that walks the group has to include it.
         /// </summary>
         private RadioButton agcmodeRadioButtonNorm;
         private GroupBox GBConnections;
@@ -530,8 +529,7 @@ namespace WelroTo
         private GroupBox saveCpuGroupBox;
         private GroupBox meterSpeedPanel;
         /// <summary>
-        /// The meter speed options are declared as four radio buttons: 3, 12, 17 and 25, going by
-        /// their names.
+        /// The meter speed options are four radio buttons: 3, 12, 17 and 25 fps.
         /// </summary>
         private RadioButton fps12RadioButton;
         private Label meterSpeedLabel;
@@ -569,10 +567,6 @@ namespace WelroTo
         private TextBox wbfaTextBox;
         private Label wbfaLabel;
         private TrackBar wbfaTrackBar;
-        /// <summary>
-        /// Custom preset pairs 4 and 5 are declared after pairs 1 to 3, but the preset arrays must
-        /// still list them in numeric order.
-        /// </summary>
         private RadioButton customPresetRadioButton4;
         private TextBox customPresetTextBox4;
         private RadioButton customPresetRadioButton5;
@@ -580,10 +574,6 @@ namespace WelroTo
         private GroupBox updateGroupBox;
         private GroupBox updateHelpGroupBox;
         private Button updateDspButton;
-        /// <summary>
-        /// This 3 fps button is declared apart from the other meter speed buttons. It belongs to
-        /// the same choice and should be handled alongside them.
-        /// </summary>
         private RadioButton fps3RadioButton;
         private Label controllerVersionLabel;
         private GroupBox kneeGroupBox;
@@ -620,10 +610,6 @@ namespace WelroTo
         private GroupBox GBSave;
         private GroupBox saveButtonGroupBox;
         private Button saveButton;
-        /// <summary>
-        /// The field is named saveButonLabel with one "t". Designer code refers to it by exactly
-        /// that name, so renaming it means updating every reference.
-        /// </summary>
         private Label saveButonLabel;
     }
 }
