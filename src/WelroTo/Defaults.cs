@@ -141,7 +141,6 @@ namespace WelroTo
         #region Write File
         public void WriteDefaults()
         {
-            string write = string.Empty;
             try
             {
                 // Initialise default string

@@ -32,7 +32,7 @@ namespace WelroTo
 			TreeNode node_limiteradvanced = new TreeNode("Limiter Advanced");
 			TreeNode node_limiterhf = new TreeNode("Limiter HF");
 			TreeNode node_control = new TreeNode("Control", 
-				new TreeNode [] {node_agcbasic, node_agcadv, node_compressor, node_limiterbasic, node_limiteradvanced, node_limiterhf});;
+				new TreeNode [] {node_agcbasic, node_agcadv, node_compressor, node_limiterbasic, node_limiteradvanced, node_limiterhf});
 
 			TreeNode node_input_setup = new TreeNode("Input Setup");
 			TreeNode node_output_setup = new TreeNode("Output Setup");

@@ -3,8 +3,6 @@ namespace WelroTo
 	using System;
 	using System.Windows.Forms;
 	using System.Drawing;
-	using System.Net.NetworkInformation;
-	using System.Net.Sockets;
 	using System.Resources;
 
 	partial class MainForm : Form

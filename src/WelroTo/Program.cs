@@ -43,7 +43,7 @@ namespace WelroTo
                 message += "\r\nSelrolio Controller is Shutting Down. Restart to Continue.";
 
             MasterException me = new MasterException("Program.CurrentDomain_UnhandledException",
-                                                        (Exception)e.ExceptionObject);
+                                                        ex);
 
             me.WriteToFile(message);
         }
