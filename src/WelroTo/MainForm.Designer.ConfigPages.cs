@@ -10,7 +10,7 @@ namespace WelroTo
 		/// <summary>
 		/// Page group boxes share one location and start hidden; layout resumes last.
 		/// </summary>
-		private void InitializeComponentPart6() {
+		private void InitializeConfigPages() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.factoryPresetButton1.Margin = new System.Windows.Forms.Padding(0);
 			this.factoryPresetButton1.Name = "factoryPresetButton1";

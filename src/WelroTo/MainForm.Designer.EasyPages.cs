@@ -11,7 +11,7 @@ namespace WelroTo
 		/// <summary>
 		/// Each slider label's range mirrors its track bar's range, so change both together.
 		/// </summary>
-		private void InitializeComponentPart5()
+		private void InitializeEasyPages()
 		{
 			this.GBEasyAudioCorrection.Padding = new System.Windows.Forms.Padding(0);
 			this.GBEasyAudioCorrection.Size = new System.Drawing.Size(615, 275);

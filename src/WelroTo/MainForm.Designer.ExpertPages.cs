@@ -13,7 +13,7 @@ namespace WelroTo
 		/// <summary>
 		/// The four parameter group boxes share one location and start hidden.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeExpertPages()
         {
 			// 
 			// factoryPresetButton0

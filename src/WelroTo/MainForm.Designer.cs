@@ -1105,11 +1105,11 @@ namespace WelroTo
             this.factoryPresetButton0.ForeColor = System.Drawing.SystemColors.ControlText;
             this.factoryPresetButton0.Location = new System.Drawing.Point(10, 12);
             this.factoryPresetButton0.Name = "factoryPresetButton0";
-InitializeComponentPart2();
-InitializeComponentPart3();
-InitializeComponentPart4();
-InitializeComponentPart5();
-InitializeComponentPart6();
+            InitializeExpertPages();
+            InitializeLimiterAndSetupPages();
+            InitializeMainWindow();
+            InitializeEasyPages();
+            InitializeConfigPages();
         }
     }
 }
