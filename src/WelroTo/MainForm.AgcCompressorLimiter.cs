@@ -203,10 +203,7 @@ namespace WelroTo
                 easyInputSetupTextBox.Rtf = help_text.InputGainTrim;
             }
         }
-    }
 
-    internal partial class MainForm : Form
-    {
         /// <summary>
         /// Wires the four AGC timing controls. Each slider reports through Scroll and MouseUp, and
         /// each text box reports through KeyDown, all into one UpdateDecimalSlider per setting, so
@@ -340,10 +337,7 @@ namespace WelroTo
                 this.agcrgDecimalUpdate.KeyDown();
             }
         }
-    }
 
-    internal partial class MainForm : Form
-    {
         /// <summary>
         /// Sets up AGC mode, gate, maximum gain and the two slope sliders. The gate and max gain
         /// text boxes get no KeyDown handler, so those two settings change only through their
@@ -472,10 +466,7 @@ namespace WelroTo
         {
             this.agcnslopIntegerUpdate.MouseUp();
         }
-    }
 
-    internal partial class MainForm : Form
-    {
         /// <summary>
         /// Compressor attack and release follow the integer pattern: MouseUp only and no text box,
         /// so nothing is sent while the slider is being dragged.
@@ -518,10 +509,7 @@ namespace WelroTo
         {
             this.cmprIntegerUpdate.MouseUp();
         }
-    }
 
-    internal partial class MainForm : Form
-    {
         /// <summary>
         /// Sets up limiter mode, knee, wideband drive, threshold and gate. Only the threshold text
         /// box has a KeyDown handler, so drive and gate cannot be typed in.
